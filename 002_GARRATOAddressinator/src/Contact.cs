@@ -1273,7 +1273,7 @@ namespace GARRATO.Addressinator
                 {
                     // The count is read from the database on every call. With 24 stored contacts a
                     // 25th can be created; with 25 stored the check blocks a 26th.
-                    if (ContactCountFetcher.GetCount() > 24)
+                    if (ContactCountFetcher.GetContactCount() > 24)
                     {
                         TrialAllowAccess = false;
                     }
@@ -1316,7 +1316,7 @@ namespace GARRATO.Addressinator
                 bool TrialAllowAccess = true;
                 if (AyaBizUtils.Trial)
                 {
-                    if (ContactCountFetcher.GetCount() > 24)
+                    if (ContactCountFetcher.GetContactCount() > 24)
                     {
                         TrialAllowAccess = false;
                     }
@@ -1357,7 +1357,7 @@ namespace GARRATO.Addressinator
                 bool TrialAllowAccess = true;
                 if (AyaBizUtils.Trial)
                 {
-                    if (ContactCountFetcher.GetCount() > 24)
+                    if (ContactCountFetcher.GetContactCount() > 24)
                     {
                         TrialAllowAccess = false;
                     }

@@ -103,7 +103,7 @@ public int DBSchemaVersion
 				ParseGlobalData(true);
 
 				// the GlobalData is required!
-				this.BrokenRules.Assert(f.abf(), f.abg(), f.abh(), !_Valid);
+				this.BrokenRules.Assert(a.abf(), a.abg(), a.abh(), !_Valid);
 
 				// The object is marked dirty even when the new XML is invalid. A save then reaches
 				// DataPortal_Update, which throws while _Valid is false.
@@ -117,24 +117,24 @@ public int DBSchemaVersion
 			get
 			{
 				if (!_Valid)
-					return f.aba();
+					return a.aba();
 
 				StringBuilder sb = new StringBuilder();
 
 				// Builds labelled lines for display. The expiry line is added only when the
 				// licence has an expiry date.
-				sb.Append(f.abb() + _Generated.ToString());
-				sb.Append(f.sm());
+				sb.Append(a.abb() + _Generated.ToString());
+				sb.Append(a.sm());
 
 				if (_Expires != null)
 				{
-					sb.Append(f.abc() + ((DateTime)_Expires).ToString());
-                    sb.Append(f.sm());
+					sb.Append(a.abc() + ((DateTime)_Expires).ToString());
+                    sb.Append(a.sm());
 				}
 
-				sb.Append(f.abd() + _RegisteredTo + f.sm());
-				sb.Append(f.abe() + _MultiUser.ToString());
-				sb.Append(f.sm());
+				sb.Append(a.abd() + _RegisteredTo + a.sm());
+				sb.Append(a.abe() + _MultiUser.ToString());
+				sb.Append(a.sm());
 
 				return sb.ToString();
 			}
@@ -219,7 +219,7 @@ public int DBSchemaVersion
 
 		public override string ToString()
 		{
-			return f.aaz();
+			return a.aaz();
 		}
 
 		public override bool Equals(object obj)
@@ -233,7 +233,7 @@ public int DBSchemaVersion
         {
             // Every instance hashes the same fixed string, which is consistent with Equals
             // returning true for any object.
-            return (f.aaz().GetHashCode());
+            return (a.aaz().GetHashCode());
         }
 
 		/// <summary>
@@ -308,7 +308,7 @@ public int DBSchemaVersion
 			// get the item
 			Criteria crit = (Criteria)Criteria;
 
-			using (SafeDataReader data = DBUtil.p(f.aar()))
+			using (SafeDataReader data = DBUtil.p(a.aar()))
 			{
 				// If there is no row, nothing is decrypted and mbGlobalData stays null.
 				// ParseGlobalData then throws on GetString(null), and the catch below turns that
@@ -317,15 +317,15 @@ public int DBSchemaVersion
 				{
 					try
 					{
-						mDBSchema = data.GetInt32(f.aas());
+						mDBSchema = data.GetInt32(a.aas());
 
 						// The stored length sizes the buffer exactly. A length of zero or less
 						// throws, and the catch below turns that into ApplicationException.
-						int GlobalDataCC = data.GetInt32(f.aat());
+						int GlobalDataCC = data.GetInt32(a.aat());
 						if (GlobalDataCC > 0)
 						{
 							byte[] GlobalData = new byte[GlobalDataCC];
-							data.GetBytes(f.aau(), 0, GlobalData, 0, GlobalDataCC);
+							data.GetBytes(a.aau(), 0, GlobalData, 0, GlobalDataCC);
 
 							byte[] aKeyData = new byte[32]; // placeholder: global data key
 							byte[] aIVData = new byte[32]; // placeholder: global data IV
@@ -346,11 +346,11 @@ public int DBSchemaVersion
 						byte[] aKeyMarker = new byte[32]; // placeholder: additional data key
 						byte[] aIVMarker = new byte[32]; // placeholder: additional data IV
 
-						int GlobalAdditionalCC = data.GetInt32(f.aav());
+						int GlobalAdditionalCC = data.GetInt32(a.aav());
 						if (GlobalAdditionalCC > 0)
 						{
 							byte[] GlobalAdditionalValue = new byte[GlobalAdditionalCC];
-							data.GetBytes(f.aaw(), 0, GlobalAdditionalValue, 0, GlobalAdditionalCC);
+							data.GetBytes(a.aaw(), 0, GlobalAdditionalValue, 0, GlobalAdditionalCC);
 
 							CipherWrapper cw;
 							cw = new CipherWrapper(aKeyMarker);
@@ -384,7 +384,7 @@ public int DBSchemaVersion
 					}
 					catch (Exception ex)
 					{
-						throw new ApplicationException(f.aax());
+						throw new ApplicationException(a.aax());
 						
 					}
 					finally
@@ -411,7 +411,7 @@ public int DBSchemaVersion
 			catch (Exception ex)
 			{
 				_Valid = false;
-				throw new InvalidOperationException(f.aay());
+				throw new InvalidOperationException(a.aay());
 			}
 
         }
@@ -423,7 +423,7 @@ public int DBSchemaVersion
 			// fetched or given valid XML cannot be written.
 			if (_Valid == false)
 			{
-				throw new InvalidOperationException(f.aal());
+				throw new InvalidOperationException(a.aal());
 			}
 
 			byte[] aKeyData = new byte[32]; // placeholder: global data key
@@ -452,14 +452,14 @@ public int DBSchemaVersion
 
 			// Get DBCommand Wrapper
 			DBCommandWrapper cmd;
-            cmd = DBUtil.bw(f.aam());
+            cmd = DBUtil.bw(a.aam());
 
 			// Each blob is written next to its byte count. The fetch uses those counts to size its
 			// buffers, so each length must describe the blob written with it.
-			cmd.AddInParameter(f.aan(), DbType.Object, encryptedGlobalData);
-			cmd.AddInParameter(f.aao(), DbType.Int32, encryptedGlobalData.Length);
-			cmd.AddInParameter(f.aap(), DbType.Object, encryptedAdditionalData);
-			cmd.AddInParameter(f.aaq(), DbType.Int32, encryptedAdditionalData.Length);
+			cmd.AddInParameter(a.aan(), DbType.Object, encryptedGlobalData);
+			cmd.AddInParameter(a.aao(), DbType.Int32, encryptedGlobalData.Length);
+			cmd.AddInParameter(a.aap(), DbType.Object, encryptedAdditionalData);
+			cmd.AddInParameter(a.aaq(), DbType.Int32, encryptedAdditionalData.Length);
 			using (IDbConnection cn = DBUtil.DB.GetConnection())
 			{
 				cn.Open();
@@ -539,8 +539,8 @@ public int DBSchemaVersion
 
 			string xml = encoder.GetString(mbGlobalData);
 			int rootstart, rootend;
-			rootstart = xml.IndexOf(f.zz());
-			rootend = xml.IndexOf(f.aaa());
+			rootstart = xml.IndexOf(a.zz());
+			rootend = xml.IndexOf(a.aaa());
 
 			if (rootend == -1 || rootstart == -1 || rootend < rootstart)
 			{
@@ -552,7 +552,7 @@ public int DBSchemaVersion
 			// Keeps only the text from the start marker to the end of the end marker. For example,
 			// with the start at index 5, the end marker at index 100 and a marker length of 10,
 			// Substring(5, 105) keeps characters 5 to 109.
-			xml = xml.Substring(rootstart, rootend + f.aaa().Length - rootstart);
+			xml = xml.Substring(rootstart, rootend + a.aaa().Length - rootstart);
 
 			Stream s = null;
 			string rsaSigningKey = String.Empty;
@@ -560,7 +560,7 @@ public int DBSchemaVersion
 			{
 				// If the resource is missing, GetManifestResourceStream returns null, the
 				// StreamReader constructor throws, and the licence is marked invalid.
-				s = typeof(GlobalEx).Assembly.GetManifestResourceStream(f.aab());
+				s = typeof(GlobalEx).Assembly.GetManifestResourceStream(a.aab());
                 StreamReader reader = new StreamReader(s);
 				rsaSigningKey = reader.ReadToEnd();
 				reader.Close();
@@ -598,7 +598,7 @@ public int DBSchemaVersion
 			{
 				// Takes the first Signature element in the given namespace. If there is none, the
 				// indexer returns null, LoadXml throws, and the licence is marked invalid.
-				XmlNode nodeList = xmlDoc.GetElementsByTagName(f.aac(), f.aad())[0];
+				XmlNode nodeList = xmlDoc.GetElementsByTagName(a.aac(), a.aad())[0];
 				signedXml.LoadXml((XmlElement)nodeList);
 			}
 			catch (Exception Ex)
@@ -623,21 +623,21 @@ public int DBSchemaVersion
 			{
 				// A missing node makes SelectSingleNode return null, so InnerText throws. The
 				// catch below treats that the same way as a badly formatted number or date.
-				_SchemaVersion = XmlConvert.ToDouble(xmlDoc.SelectSingleNode(f.aae()).InnerText);
-				_RegisteredTo = xmlDoc.SelectSingleNode(f.aaf()).InnerText;
-				_Generated = XmlConvert.ToDateTime(xmlDoc.SelectSingleNode(f.aag()).InnerText, XmlDateTimeSerializationMode.Local);
-				_InstallableUntil = XmlConvert.ToDateTime(xmlDoc.SelectSingleNode(f.aah()).InnerText, XmlDateTimeSerializationMode.Local);
+				_SchemaVersion = XmlConvert.ToDouble(xmlDoc.SelectSingleNode(a.aae()).InnerText);
+				_RegisteredTo = xmlDoc.SelectSingleNode(a.aaf()).InnerText;
+				_Generated = XmlConvert.ToDateTime(xmlDoc.SelectSingleNode(a.aag()).InnerText, XmlDateTimeSerializationMode.Local);
+				_InstallableUntil = XmlConvert.ToDateTime(xmlDoc.SelectSingleNode(a.aah()).InnerText, XmlDateTimeSerializationMode.Local);
 
 				// The expiry element is optional. When it is absent, _Expires becomes null and the
 				// licence never expires.
-				if (xmlDoc.SelectSingleNode(f.aai()) != null)
+				if (xmlDoc.SelectSingleNode(a.aai()) != null)
 				{
-					_Expires = XmlConvert.ToDateTime(xmlDoc.SelectSingleNode(f.aai()).InnerText, XmlDateTimeSerializationMode.Local);
+					_Expires = XmlConvert.ToDateTime(xmlDoc.SelectSingleNode(a.aai()).InnerText, XmlDateTimeSerializationMode.Local);
 				}
 				else
 					_Expires = null;
 
-				_MultiUser = XmlConvert.ToBoolean(xmlDoc.SelectSingleNode(f.aaj()).InnerText);
+				_MultiUser = XmlConvert.ToBoolean(xmlDoc.SelectSingleNode(a.aaj()).InnerText);
 
 				// For example, if InstallableUntil was yesterday, the GlobalData setter ends with
 				// _Installable and _Valid both false, while a fetch of the same XML leaves both
@@ -652,7 +652,7 @@ public int DBSchemaVersion
 
 				// _TrialKey stays true only when RegisteredTo exactly equals the comparison
 				// string; any other owner clears it.
-				if (_RegisteredTo != f.aak())
+				if (_RegisteredTo != a.aak())
 					_TrialKey = false;
 			}
 			catch (Exception Ex)

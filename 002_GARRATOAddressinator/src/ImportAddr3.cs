@@ -146,7 +146,7 @@ namespace GARRATO.Addressinator
 				bool needsBool = false;
 				while (reader.Read())
 				{
-					contact = Contact.Blank();
+					contact = Contact.NewContactForInsert();
 					// The sheet's own row ID, used to find this contact's values and later its
 					// group name.
 					int inserveid = CInteger(reader, 0);

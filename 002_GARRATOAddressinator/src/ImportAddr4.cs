@@ -55,7 +55,7 @@ namespace GARRATO.Addressinator
                     e.Cancel = true;
                     return imports;
                 }
-                c = Contact.Blank();
+                c = Contact.NewContactForInsert();
                 c.FirstName = row[AddrFld.FirstName].ToString();
                 c.Middle = row[AddrFld.Middle].ToString();
                 c.LastName = row[AddrFld.LastName].ToString();

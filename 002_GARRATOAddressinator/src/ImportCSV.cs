@@ -52,7 +52,7 @@ namespace GARRATO.Addressinator
 					e.Cancel = true;
 					return imports;
 				}
-                c = Contact.Blank();
+                c = Contact.NewContactForInsert();
                 c.FirstName = contact.FirstName;
                 c.Middle = contact.Middle;
                 c.LastName = contact.LastName;

@@ -13,7 +13,7 @@ namespace GARRATO.Addressinator
   using System.Data;
   using System.Data.SqlClient;
   using System.Text;
-  using FirebirdSql.Data.Firebird;
+  using FirebirdSql.Data.FirebirdClient;
   using System.ComponentModel;
   using CSLA.Data;
 

@@ -37,7 +37,7 @@ namespace GARRATO.Addressinator
             // changes made to one list never reach another.
             DataView dv = ((SuffixPickList)DataPortal.Fetch(new Criteria())).mSuffixs.DefaultView;
             // Sorts on the same column the rows were written to.
-            dv.Sort = f.vi();
+            dv.Sort = a.vi();
             return dv;
         }
 
@@ -55,30 +55,30 @@ namespace GARRATO.Addressinator
 
             mSuffixs = new DataTable();
 
-            mSuffixs.Columns.Add(f.vi());
+            mSuffixs.Columns.Add(a.vi());
 
             DataRow row = null;
             SafeDataReader reader = null;
             try
             {
                 // The reader is closed in the finally block even if Read or GetString throws.
-                reader = DBUtil.p(f.zy());
+                reader = DBUtil.p(a.zy());
 
                 string name = "";
                 while (reader.Read())
                 {
-                    name = reader.GetString(f.pv());
+                    name = reader.GetString(a.pv());
                     // Values are trimmed so that padded and unpadded values sort by their text
                     // alone. Duplicate values are kept as separate rows.
                     name = name.Trim();
                     row = mSuffixs.NewRow();
-                    row[f.vi()] = name;
+                    row[a.vi()] = name;
                     mSuffixs.Rows.Add(row);
                 }
                 // This empty row is always added, even when the query returns nothing, so the list
                 // is never empty. Sorting places it before every other value.
                 row = mSuffixs.NewRow();
-                row[f.vi()] = "";
+                row[a.vi()] = "";
                 mSuffixs.Rows.Add(row);
             }
             finally

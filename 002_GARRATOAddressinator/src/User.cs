@@ -147,7 +147,7 @@ namespace GARRATO.Addressinator
 				if (mUserType != value)
 				{
 					mUserType = value;
-					BrokenRules.Assert("UserType","Value not within acceptable range.",  "UserType", value > UserTypes.Creator || value < UserTypes.Administrator );
+					BrokenRules.Assert("UserType","Value not within acceptable range.",  "UserType", value > UserTypes.ReadWriteDelete || value < UserTypes.ReadOnly );
 					MarkDirty();
 				}
 			}

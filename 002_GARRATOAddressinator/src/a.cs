@@ -10,7 +10,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-namespace Addressinator
+namespace GARRATO.Addressinator
 {
     internal sealed partial class a
     {

@@ -7,10 +7,20 @@
  * 0x711a (28954) bytes long, because the farthest slice, read by afs, ends there. Several methods
  * read overlapping or back-to-back ranges of the same bytes.
  */
-namespace Addressinator
+namespace GARRATO.Addressinator
 {
     internal sealed partial class a
     {
+        // The byte array and its Encoding; their data is not part of this source.
+        internal static object es;
+        internal static object et;
+
+        // The suffix column that SuffixPickList reads back is the one it writes.
+        internal static object pv()
+        {
+            return vi();
+        }
+
         internal static object aaz()
         {
             // The offset and count are byte positions in es, not character positions; how many
