@@ -143,9 +143,9 @@ namespace GARRATO.Addressinator
         dr = DBUtil.Select("spSelectCustoms");
         while (dr.Read())
         {
-          // Each row is turned into a child Custom by Custom.GetItem, which reads its values from
+          // Each row is turned into a child Custom by Custom.GetCustom, which reads its values from
           // the open reader.
-          base.List.Add(Custom.GetItem(dr));
+          base.List.Add(Custom.GetCustom(dr));
         }
       }
       finally

@@ -102,7 +102,7 @@ namespace GARRATO.Addressinator
 		/// </summary>
 		public Group Add()
 		{
-			Group c = Group.NewItem();
+			Group c = Group.NewGroup();
 			List.Add(c);
 			return c;
 		}
@@ -121,7 +121,7 @@ namespace GARRATO.Addressinator
 		/// </summary>
 		protected override object OnAddNew() 
 		{
-			Group c = Group.NewItem();
+			Group c = Group.NewGroup();
 			List.Add(c);
 			return c;
 		}
@@ -193,7 +193,7 @@ namespace GARRATO.Addressinator
 				dr = DBUtil.GetReader("GroupGetList");
 				while (dr.Read())
 				{
-					List.Add(Group.NewItem(dr));
+					List.Add(Group.GetGroup(dr));
 				}
 			}
 			finally

@@ -178,7 +178,7 @@ namespace GARRATO.Addressinator
 			}
 			set
 			{
-				if (base.SetPropertyNotAllowed)
+				if (this.SetPropertyNotAllowed)
 				{
 					this.InvalidOperationException();
 				}
