@@ -1159,7 +1159,7 @@ namespace GARRATO.Addressinator
 
             StringBuilder sbTotal = new StringBuilder();
 
-            using (CSLA.Data.SafeDataReader dr = DBUtil.ExecuteReader("GetContact", ID))
+            using (CSLA.Data.SafeDataReader dr = DBUtil.GetReader("GetContact", ID))
             {
                 // With no matching row, the label query is skipped and the caller gets the type's
                 // default value rather than a partly filled result.
@@ -1216,7 +1216,7 @@ namespace GARRATO.Addressinator
 
             // Each returned row adds six label columns, each preceded by a space. Zero rows add
             // nothing.
-            using (CSLA.Data.SafeDataReader dr = DBUtil.ExecuteReader("GetCustomFieldMetadatasAll", ID))
+            using (CSLA.Data.SafeDataReader dr = DBUtil.GetReader("GetCustomFieldMetadatasAll", ID))
             {
                 while (dr.Read())
                 {
@@ -1479,7 +1479,7 @@ namespace GARRATO.Addressinator
                 // a match.
                 DBCommandWrapper cmd = DBUtil.DB.GetSqlStringCommandWrapper("SELECT ID from dbo.Contact where Sig = @Sig");
                 cmd.AddInParameter("@Sig", System.Data.DbType.String, (object)_Sig);
-                _Exists =  DBUtil.SafeGuid(DBUtil.DB.ExecuteScalar(cmd)) != System.Guid.Empty;
+                _Exists =  DBUtil.ConvertGuidFromDB(DBUtil.DB.ExecuteScalar(cmd)) != System.Guid.Empty;
 
             }
 
@@ -1510,11 +1510,11 @@ namespace GARRATO.Addressinator
             bReadOnly = false;
 
             Criteria crit = (Criteria)Criteria;
-            using (CSLA.Data.SafeDataReader dr = DBUtil.ExecuteReader("GetContact", crit.ID))
+            using (CSLA.Data.SafeDataReader dr = DBUtil.GetReader("GetContact", crit.ID))
             {
-                // A missing row is reported through DBUtil.NotUniqueErrorHandling, with the
+                // A missing row is reported through DBUtil.ThrowRecordNotFoundException, with the
                 // requested ID in the message.
-                if (!dr.Read()) DBUtil.NotUniqueErrorHandling("Contact unable to fetch:" + crit.ID.ToString());
+                if (!dr.Read()) DBUtil.ThrowRecordNotFoundException("Contact unable to fetch:" + crit.ID.ToString());
                 mID = dr.GetGuid("ID");
                 mCreated = DBUtil.ToLocal(dr.GetSmartDate("Created"));
                 mModified = DBUtil.ToLocal(dr.GetSmartDate("Modified"));
@@ -1561,7 +1561,7 @@ namespace GARRATO.Addressinator
                 // is open at a time.
                 dr.Close();
 
-                using (CSLA.Data.SafeDataReader dr2 = DBUtil.ExecuteReader("GetContact_GroupMembership", crit.ID))
+                using (CSLA.Data.SafeDataReader dr2 = DBUtil.GetReader("GetContact_GroupMembership", crit.ID))
                 {
                     while (dr2.Read())
                     {
@@ -1592,19 +1592,19 @@ namespace GARRATO.Addressinator
         {
             if (!IsNew)
             {
-                // For an existing contact, DBUtil.SqlTimeStampUpdate receives the Modified time
+                // For an existing contact, DBUtil.CheckConcurrency receives the Modified time
                 // loaded earlier, before any delete or write happens.
-                DBUtil.SqlTimeStampUpdate(mModified.Date, mID, "dbo.Contact");
+                DBUtil.CheckConcurrency(mModified.Date, mID, "dbo.Contact");
             }
 
             if (IsDeleted)
             {
                 if (!IsNew)
                 {  //2-5-10 so that a createItem-Delete does not attempt to delete an item in the database that does not exist
-                    DBCommandWrapper cmdDelete = DBUtil.GetStoredProcCommandWrapper("DeleteContact");
+                    DBCommandWrapper cmdDelete = DBUtil.DB.GetSqlStringCommandWrapper("DeleteContact");
                     cmdDelete.AddInParameter("@ID", System.Data.DbType.Guid, (object)mID);
 
-                    DBCommandWrapper cmdClearGroupMembership = DBUtil.GetStoredProcCommandWrapper("DeleteContact_ClearGroupMembership");
+                    DBCommandWrapper cmdClearGroupMembership = DBUtil.DB.GetSqlStringCommandWrapper("DeleteContact_ClearGroupMembership");
                     cmdClearGroupMembership.AddInParameter("@ID", System.Data.DbType.Guid, (object)mID);
 
                     using (IDbConnection cn = DBUtil.DB.GetConnection())
@@ -1657,16 +1657,16 @@ namespace GARRATO.Addressinator
                     // list.
                     if (IsNew)
                     {
-                        cmd = DBUtil.GetStoredProcCommandWrapper("AddContact");
+                        cmd = DBUtil.DB.GetSqlStringCommandWrapper("AddContact");
                     }
                     else
                     {
-                        cmd = DBUtil.GetStoredProcCommandWrapper("UpdateContact");
+                        cmd = DBUtil.DB.GetSqlStringCommandWrapper("UpdateContact");
                     }
                     cmd.AddInParameter("@ID", System.Data.DbType.Guid, (object)mID);
                     // The current user's ID is sent as Creator for adds and updates alike.
                     cmd.AddInParameter("@Creator", System.Data.DbType.Guid, (object)CurrentUserID);
-                    cmd.AddInParameter("@Created", System.Data.DbType.DateTime, (object)DBUtil.SqlDateTime(mCreated).DBValue);
+                    cmd.AddInParameter("@Created", System.Data.DbType.DateTime, (object)DBUtil.ToUTC(mCreated).DBValue);
                     cmd.AddInParameter("@Modified", System.Data.DbType.DateTime, (object)now.ToUniversalTime()); 
                     // Reading Sig here recomputes the signature when fields have changed, so the
                     // stored signature matches the names and address being written.
@@ -1808,10 +1808,10 @@ namespace GARRATO.Addressinator
         {
             Criteria crit = (Criteria)Criteria;
 
-            DBCommandWrapper cmdDelete = DBUtil.GetStoredProcCommandWrapper("DeleteContact");
+            DBCommandWrapper cmdDelete = DBUtil.DB.GetSqlStringCommandWrapper("DeleteContact");
             cmdDelete.AddInParameter("@ID", System.Data.DbType.Guid, (object)crit.ID);
 
-            DBCommandWrapper cmdClearGroupMembership = DBUtil.GetStoredProcCommandWrapper("DeleteContact_ClearGroupMembership");
+            DBCommandWrapper cmdClearGroupMembership = DBUtil.DB.GetSqlStringCommandWrapper("DeleteContact_ClearGroupMembership");
             cmdClearGroupMembership.AddInParameter("@ID", System.Data.DbType.Guid, (object)crit.ID);
 
             using (IDbConnection cn = DBUtil.DB.GetConnection())

@@ -51,7 +51,7 @@ namespace GARRATO.Addressinator
       SafeDataReader _Tmp = null;
       try
       {
-        _Tmp = DBUtil.Select("spSelectCountriesRegions");
+        _Tmp = DBUtil.GetReader("spSelectCountriesRegions");
         string itisanamforme = "";
         while (_Tmp.Read())
         {

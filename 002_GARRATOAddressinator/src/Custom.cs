@@ -258,7 +258,7 @@ namespace GARRATO.Addressinator
             mID = dr.GetGuid("ID");
             // Update writes Modified as UTC, so it is turned back into local time here before the
             // change check uses it.
-            mModified = DBUtil.GetLocalTime(dr.GetSmartDate("Modified"));
+            mModified = DBUtil.ToLocal(dr.GetSmartDate("Modified"));
             mModifier = dr.GetGuid("Modifier");
             mDescription = dr.GetString("Description");
             // Assigned through Prompt so that the length rules are checked against the stored
@@ -286,9 +286,9 @@ namespace GARRATO.Addressinator
 
             if (!base.IsNew)
             {
-                // A stored row is first passed to DBUtil.DBConCheck with its last known Modified
+                // A stored row is first passed to DBUtil.CheckConcurrency with its last known Modified
                 // time, its ID and the name CheckCustomCon.
-                DBUtil.DBConCheck(this.mModified.Date, this.mID, "CheckCustomCon");
+                DBUtil.CheckConcurrency(this.mModified.Date, this.mID, "CheckCustomCon");
             }
 
             DBCommandWrapper cmdSproc = null;
@@ -299,7 +299,7 @@ namespace GARRATO.Addressinator
 
                     // Always the update command, whatever IsNew or IsDeleted say. The type is sent
                     // as Int16, matching how Fetch reads it.
-                    cmdSproc = DBUtil.GetSQLStringCommand("spDyn_Custom_Update");
+                    cmdSproc = DBUtil.DB.GetSqlStringCommandWrapper("spDyn_Custom_Update");
 
                     // parameters
                     cmdSproc.AddInParameter("Description", DbType.String, this.mDescription);

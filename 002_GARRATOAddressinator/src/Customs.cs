@@ -140,7 +140,7 @@ namespace GARRATO.Addressinator
       SafeDataReader dr = null;
       try
       {
-        dr = DBUtil.Select("spSelectCustoms");
+        dr = DBUtil.GetReader("spSelectCustoms");
         while (dr.Read())
         {
           // Each row is turned into a child Custom by Custom.GetCustom, which reads its values from

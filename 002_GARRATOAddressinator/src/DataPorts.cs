@@ -117,7 +117,7 @@ namespace GARRATO.Addressinator
 
             try
             {
-                sdr = DBUtil.DBQuery("spPeople_User_PickList");
+                sdr = DBUtil.GetReader("spPeople_User_PickList");
                 string sSearchName = "";
                 while (sdr.Read())
                 {
@@ -265,7 +265,7 @@ namespace GARRATO.Addressinator
                 CheckTableName(sTable);
                 // Only the kept ID is a parameter, and the table must have an ID column. Rows
                 // whose ID is NULL also stay, because a comparison with NULL is never true in SQL.
-                DBCommandWrapper cmd = DBUtil.GetSQLStringCommand("DELETE FROM " + sTable + " WHERE ID <> @ID");
+                DBCommandWrapper cmd = DBUtil.DB.GetSqlStringCommandWrapper("DELETE FROM " + sTable + " WHERE ID <> @ID");
                 cmd.AddInParameter("ID", DbType.Guid, gDoNotDelete);
                 DBUtil.DB.ExecuteNonQuery(cmd);
             } //DeleteTableWithGuidException
@@ -330,7 +330,7 @@ namespace GARRATO.Addressinator
                     _tr = _cn.BeginTransaction(IsolationLevel.Serializable);
                     try
                     {
-                        sVersion = DBUtil.DBQueryScalar("select keyvalue from tbl_Default where key = 'ProductVersion' and subkey = 'SchemaVersion'", _tr);
+                        sVersion = DBUtil.GetScalar("select keyvalue from tbl_Default where key = 'ProductVersion' and subkey = 'SchemaVersion'", _tr);
                         // A missing row or a NULL value aborts before any write; the catch below
                         // rolls back and wraps the message.
                         if (sVersion == null || sVersion == System.DBNull.Value)
@@ -347,7 +347,7 @@ namespace GARRATO.Addressinator
                         {
                             case DataBaseType.SqlServer:
                             case DataBaseType.Oracle:
-                                DBCommandWrapper cm = DBUtil.GetSQLStringCommand("update tbl_Default set keyvalue = @VERSION where key = 'ProductVersion' and subkey = 'SchemaVersion'");
+                                DBCommandWrapper cm = DBUtil.DB.GetSqlStringCommandWrapper("update tbl_Default set keyvalue = @VERSION where key = 'ProductVersion' and subkey = 'SchemaVersion'");
                                 cm.AddInParameter("@VERSION", DbType.Int32, iVersion);
                                 DBUtil.DB.ExecuteNonQuery(cm, _tr);
                                 _tr.Commit();
@@ -379,13 +379,13 @@ namespace GARRATO.Addressinator
             {
                 // The whole statement is upper-cased with invariant rules, string literals
                 // included; DDLNoUpper is for text whose case must be kept.
-                DBCommandWrapper cm = DBUtil.GetSQLStringCommand(sDDL.ToUpperInvariant());
+                DBCommandWrapper cm = DBUtil.DB.GetSqlStringCommandWrapper(sDDL.ToUpperInvariant());
                 DBUtil.DB.ExecuteNonQuery(cm, _tr);
             }
 
             public void DDLNoUpper(string sDDL)
             {
-                DBCommandWrapper cm = DBUtil.GetSQLStringCommand(sDDL);
+                DBCommandWrapper cm = DBUtil.DB.GetSqlStringCommandWrapper(sDDL);
                 DBUtil.DB.ExecuteNonQuery(cm, _tr);
             }
 

@@ -316,17 +316,17 @@ namespace GARRATO.Addressinator
       SafeDataReader _reader = null;
       try
       {
-        _reader = DBUtil.GetItem(Messages.eGlobalFetch);
+        _reader = DBUtil.GetReader(Messages.eGlobalFetch);
 
         // The column reads below assume a row was returned.
         if (!_reader.Read())
         {
-          DBUtil.MissingItemFetchException(Messages.cGlobal);
+          DBUtil.ThrowRecordNotFoundException(Messages.cGlobal);
         }
 
 		//begin property initialization ///////////////////////////////////
-    mCreated = DBUtil.SetDate(_reader.GetSmartDate(Messages.cCreated));
-    mModified = DBUtil.SetDate(_reader.GetSmartDate(Messages.cModified));
+    mCreated = DBUtil.ToLocal(_reader.GetSmartDate(Messages.cCreated));
+    mModified = DBUtil.ToLocal(_reader.GetSmartDate(Messages.cModified));
     mCreator = _reader.GetGuid(Messages.cCreator);
     mModifier = _reader.GetGuid(Messages.cModifier);
 		// Going through the setter clamps a stored value outside 1 to 500 on load. The two string
@@ -339,7 +339,7 @@ namespace GARRATO.Addressinator
       }
       finally
       {
-        // The reader is null only if DBUtil.GetItem threw, so the close is skipped only in that
+        // The reader is null only if DBUtil.GetReader threw, so the close is skipped only in that
         // case.
         if (_reader != null)
         {
@@ -377,7 +377,7 @@ namespace GARRATO.Addressinator
         DBCommandWrapper _cmd = null;
 
 		// Only an update command exists, so the settings row must already be in the database.
-		_cmd = DBUtil.GetCommand(Messages.eGlobalUpdate);
+		_cmd = DBUtil.DB.GetSqlStringCommandWrapper(Messages.eGlobalUpdate);
         // set up command to modify existing record
         _cmd.AddInParameter(Messages.cModifier, DbType.Guid, base.CurrentUserID);
         // Stored as UTC, which is why DataChanged converts the local mModified before comparing.

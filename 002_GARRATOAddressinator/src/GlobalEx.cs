@@ -308,7 +308,7 @@ public int DBSchemaVersion
 			// get the item
 			Criteria crit = (Criteria)Criteria;
 
-			using (SafeDataReader data = DBUtil.p(a.aar()))
+			using (SafeDataReader data = DBUtil.GetReader(a.aar()))
 			{
 				// If there is no row, nothing is decrypted and mbGlobalData stays null.
 				// ParseGlobalData then throws on GetString(null), and the catch below turns that
@@ -452,7 +452,7 @@ public int DBSchemaVersion
 
 			// Get DBCommand Wrapper
 			DBCommandWrapper cmd;
-            cmd = DBUtil.bw(a.aam());
+            cmd = DBUtil.DB.GetSqlStringCommandWrapper(a.aam());
 
 			// Each blob is written next to its byte count. The fetch uses those counts to size its
 			// buffers, so each length must describe the blob written with it.

@@ -333,11 +333,11 @@ namespace GARRATO.Addressinator
         {
             // values
             mID = dr.GetGuid("ID");
-            // Update stores times as UTC, so both are passed through DBUtil.GetLocalTime on the
+            // Update stores times as UTC, so both are passed through DBUtil.ToLocal on the
             // way in. Modified must survive this round trip because Update hands it to the change
             // check.
-            mCreated = DBUtil.GetLocalTime(dr.GetSmartDate("Created"));
-            mModified = DBUtil.GetLocalTime(dr.GetSmartDate("Modified"));
+            mCreated = DBUtil.ToLocal(dr.GetSmartDate("Created"));
+            mModified = DBUtil.ToLocal(dr.GetSmartDate("Modified"));
             mCreator = dr.GetGuid("Creator");
             mModifier = dr.GetGuid("Modifier");
             // Assigned through the property, so the length rules run on the stored name. The
@@ -363,9 +363,9 @@ namespace GARRATO.Addressinator
 
             if (!base.IsNew)
             {
-                // Only stored rows reach DBUtil.DBConCheck, which gets the Modified time last
+                // Only stored rows reach DBUtil.CheckConcurrency, which gets the Modified time last
                 // loaded or written, the ID and the name CheckGroupCon before any write.
-                DBUtil.DBConCheck(this.mModified.Date, this.mID, "CheckGroupCon");
+                DBUtil.CheckConcurrency(this.mModified.Date, this.mID, "CheckGroupCon");
             }
 
             DBCommandWrapper cmdSproc = null;
@@ -381,7 +381,7 @@ namespace GARRATO.Addressinator
                         throw new ApplicationException(Messages.eDeleteForbidden);
                     }
 
-                    cmdSproc = DBUtil.GetSQLStringCommand("spPeople_Group_Delete");
+                    cmdSproc = DBUtil.DB.GetSqlStringCommandWrapper("spPeople_Group_Delete");
                     cmdSproc.AddInParameter("ID", DbType.Guid, mID);
                     DBUtil.DB.ExecuteNonQuery(cmdSproc, tr);
                 }
@@ -399,9 +399,9 @@ namespace GARRATO.Addressinator
                 // IsNew chooses insert or update; both commands receive the same set of
                 // parameters.
                 if (base.IsNew)
-                    cmdSproc = DBUtil.GetSQLStringCommand("spPeople_Group_Insert");
+                    cmdSproc = DBUtil.DB.GetSqlStringCommandWrapper("spPeople_Group_Insert");
                 else
-                    cmdSproc = DBUtil.GetSQLStringCommand("spPeople_Group_Update");
+                    cmdSproc = DBUtil.DB.GetSqlStringCommandWrapper("spPeople_Group_Update");
 
                 // parameters
                 cmdSproc.AddInParameter("Description", DbType.String, this.mDescription);

@@ -49,7 +49,7 @@ namespace GARRATO.Addressinator
                 if (_GroupID != Guid.Empty)
                 {
                     cmd =
-                        DBUtil.GetSQLStringCommand(
+                        DBUtil.DB.GetSqlStringCommandWrapper(
                         "DELETE FROM tbl_People_GroupContact WHERE GroupID = @GroupID and ContactID = @ContactID");
                     cmd.AddInParameter("@GroupID", DbType.Guid, _GroupID);
                     cmd.AddInParameter("@ContactID", DbType.Guid, _ContactID);
@@ -58,7 +58,7 @@ namespace GARRATO.Addressinator
                 {
                     //clearing out groups
                     cmd =
-                        DBUtil.GetSQLStringCommand(
+                        DBUtil.DB.GetSqlStringCommandWrapper(
                         "DELETE FROM tbl_People_GroupContact WHERE ContactID = @ContactID");
                     cmd.AddInParameter("@ContactID", DbType.Guid, _ContactID);
                 }
@@ -80,7 +80,7 @@ namespace GARRATO.Addressinator
                 {
                     //not on list, add to the list
                     cmd =
-                        DBUtil.GetSQLStringCommand(
+                        DBUtil.DB.GetSqlStringCommandWrapper(
                         "INSERT INTO tbl_People_GroupContact (GroupID,ContactID) VALUES (@GroupID,@ContactID)");
                     cmd.AddInParameter("@GroupID", DbType.Guid, _GroupID);
                     cmd.AddInParameter("@ContactID", DbType.Guid, _ContactID);

@@ -69,7 +69,7 @@ namespace GARRATO.Addressinator
       SafeDataReader _Tmp = null;
       try
       {
-        _Tmp = DBUtil.Select("spSelectGroups");
+        _Tmp = DBUtil.GetReader("spSelectGroups");
         Guid ForGroupID = Guid.Empty;
         bool amStatic = false;
         string itisanamforme = "";

@@ -75,11 +75,11 @@ namespace GARRATO.Addressinator
       try
       {
         //Get selected group - let exception escape.
-        _Tmp = DBUtil.Select("spSelectGroup", criteria.GroupID);
+        _Tmp = DBUtil.GetReader("spSelectGroup", criteria.GroupID);
         // No row means no such group, and ThrowObjectNotFound is called with the requested ID.
         if (!_Tmp.Read())
         {
-          DBUtil.ThrowObjectNotFound("Group with ID "
+          DBUtil.ThrowRecordNotFoundException("Group with ID "
                     + criteria.GroupID.ToString());
         }
 

@@ -473,18 +473,18 @@ namespace GARRATO.Addressinator
       SafeDataReader _reader = null;
       try
       {
-        _reader = DBUtil.GetItem(Messages.eReportFetch, _crit.ID);
+        _reader = DBUtil.GetReader(Messages.eReportFetch, _crit.ID);
 
         if (!_reader.Read())
         {
           // The column reads below assume a row was returned.
-          DBUtil.MissingItemFetchException(Messages.appAuthenticationMessage + _crit.ID.ToString());
+          DBUtil.ThrowRecordNotFoundException(Messages.appAuthenticationMessage + _crit.ID.ToString());
         }
 
 		//begin property initialization ///////////////////////////////////
     mID = _reader.GetGuid(Messages.cID);
-    mCreated = DBUtil.SetDate(_reader.GetSmartDate(Messages.cCreated));
-    mModified = DBUtil.SetDate(_reader.GetSmartDate(Messages.cModified));
+    mCreated = DBUtil.ToLocal(_reader.GetSmartDate(Messages.cCreated));
+    mModified = DBUtil.ToLocal(_reader.GetSmartDate(Messages.cModified));
     mCreator = _reader.GetGuid(Messages.cCreator);
     mModifier = _reader.GetGuid(Messages.cModifier);
 		// The setters rerun the length rules, so a stored name outside 1 to 255 characters shows
@@ -530,7 +530,7 @@ namespace GARRATO.Addressinator
       if (base.IsNew == false)
       {
         // Only an existing row can have been changed by someone else, so new objects skip this.
-        DBUtil.DataChanged(mModified.Date, mID, Messages.eItemChecker);
+        DBUtil.CheckConcurrency(mModified.Date, mID, Messages.eItemChecker);
       }
 
       if (base.IsDeleted)
@@ -538,7 +538,7 @@ namespace GARRATO.Addressinator
         // A new object that was marked deleted has no row, so only the MarkNew below applies.
         if (base.IsNew == false)
         { // Just in case someone has deleted it prior to our update
-          DBCommandWrapper _cmd = DBUtil.GetCommand(Messages.eReportDelete);
+          DBCommandWrapper _cmd = DBUtil.DB.GetSqlStringCommandWrapper(Messages.eReportDelete);
           _cmd.AddInParameter(Messages.cID, DbType.Guid, mID);
           using (IDbConnection _con = DBUtil.DB.GetConnection())
           { // connection context
@@ -576,11 +576,11 @@ namespace GARRATO.Addressinator
 		// same parameter set.
 		if (base.IsNew)
 		{
-			_cmd = DBUtil.GetCommand(Messages.eReportInsert);
+			_cmd = DBUtil.DB.GetSqlStringCommandWrapper(Messages.eReportInsert);
 		}
 		else
 		{
-			_cmd = DBUtil.GetCommand(Messages.eReportUpdate);
+			_cmd = DBUtil.DB.GetSqlStringCommandWrapper(Messages.eReportUpdate);
 		}
 		_cmd.AddInParameter(Messages.cID, DbType.Guid, mID);
         //begin parameter additions ////////////////////////////////////////////
@@ -636,7 +636,7 @@ namespace GARRATO.Addressinator
           Criteria _crit = (Criteria)Criteria;
 
           // now delete the object (after any child objects)
-          DBCommandWrapper _cmd = DBUtil.GetCommand(Messages.eReportDelete);
+          DBCommandWrapper _cmd = DBUtil.DB.GetSqlStringCommandWrapper(Messages.eReportDelete);
 
           _cmd.AddInParameter(Messages.cID, DbType.Guid, _crit.ID);
           // no check is done as to whether all calls to this function have been checked for

@@ -57,7 +57,7 @@ namespace GARRATO.Addressinator
             {
                 DBCommandWrapper dbCommandWrapper = DBUtil.DB.GetSqlStringCommandWrapper("SELECT ID FROM Report WHERE Name = @Name");
                 dbCommandWrapper.AddInParameter("@Name", DbType.String, criteria.ReportName);
-                if (DBUtil.GetGuidProperty(DBUtil.DB.ExecuteScalar(dbCommandWrapper)) == Guid.Empty)
+                if (DBUtil.ConvertGuidFromDB(DBUtil.DB.ExecuteScalar(dbCommandWrapper)) == Guid.Empty)
                 {
                     this.mExists = false;
                 }
@@ -68,7 +68,7 @@ namespace GARRATO.Addressinator
             }
             else
             {
-                if (DBUtil.GetGuidProperty(DBUtil.GetScalar("ReportExistanceChecker.sql", criteria.ReportID)) == Guid.Empty)
+                if (DBUtil.ConvertGuidFromDB(DBUtil.GetScalar("ReportExistanceChecker.sql", criteria.ReportID)) == Guid.Empty)
                 {
                     this.mExists = false;
                 }

@@ -62,7 +62,7 @@ namespace GARRATO.Addressinator
             try
             {
                 // The reader is closed in the finally block even if Read or GetString throws.
-                reader = DBUtil.p(a.zy());
+                reader = DBUtil.GetReader(a.zy());
 
                 string name = "";
                 while (reader.Read())

@@ -465,8 +465,8 @@ namespace GARRATO.Addressinator
 					DBUtil.ThrowRecordNotFoundException("Could not locate User for ID #" + C.ID.ToString());
 				}
 				mID = dr.GetGuid("ID");
-				mCreated = DBUtil.GetSmartDate(dr.GetSmartDate("Created"));
-				mModified = DBUtil.GetSmartDate(dr.GetSmartDate("Modified"));
+				mCreated = DBUtil.ToLocal(dr.GetSmartDate("Created"));
+				mModified = DBUtil.ToLocal(dr.GetSmartDate("Modified"));
 				mActive = dr.GetBoolean("Active");
 				mCreator = dr.GetGuid("Creator");
 				mModifier = dr.GetGuid("Modifier");
@@ -518,7 +518,7 @@ namespace GARRATO.Addressinator
 					{
 						throw new SecurityException("Should not delete the administrator or the current user.");
 					}
-					DBCommandWrapper cm = DBUtil.GetSPCommand("DeleteUser");
+					DBCommandWrapper cm = DBUtil.DB.GetSqlStringCommandWrapper("DeleteUser");
 					cm.AddInParameter("_ID", DbType.Guid, this.mID);
 					using (IDbConnection cn = DBUtil.DB.GetConnection()) 
 					{
@@ -551,11 +551,11 @@ namespace GARRATO.Addressinator
 			
 			if (this.IsNew)
 			{
-				cm2 = DBUtil.GetSPCommand("InsertUser");
+				cm2 = DBUtil.DB.GetSqlStringCommandWrapper("InsertUser");
 			}
 			else
 			{
-				cm2 = DBUtil.GetSPCommand("UpdateUser");
+				cm2 = DBUtil.DB.GetSqlStringCommandWrapper("UpdateUser");
 			}
 			cm2.AddInParameter("_ID", DbType.Guid, this.mID);
 			cm2.AddInParameter("_Active", DbType.Boolean, this.mActive);
@@ -573,7 +573,7 @@ namespace GARRATO.Addressinator
 			}
 			cm2.AddInParameter("_LoginName", DbType.String, this.mLogin);
 			cm2.AddInParameter("_Pass", DbType.String, this.mPassword);
-			cm2.AddInParameter("_Created", DbType.DateTime, DBUtil.GetDateTime(this.mCreated).DBValue);
+			cm2.AddInParameter("_Created", DbType.DateTime, DBUtil.ToUTC(this.mCreated).DBValue);
 			cm2.AddInParameter("_Modified", DbType.DateTime, MODDATE.ToUniversalTime());
 			using (IDbConnection cn = DBUtil.DB.GetConnection()) 
 			{
@@ -614,7 +614,7 @@ namespace GARRATO.Addressinator
 			{
 				throw new SecurityException("Should not delete the current user.");
 			}
-			DBCommandWrapper cm = DBUtil.GetSPCommand("DeleteUser");
+			DBCommandWrapper cm = DBUtil.DB.GetSqlStringCommandWrapper("DeleteUser");
 			cm.AddInParameter("_ID", DbType.Guid, C.ID);
 			using (IDbConnection cn = DBUtil.DB.GetConnection()) 
 			{

@@ -16,12 +16,12 @@ namespace GARRATO.Addressinator
         internal static object et;
 
         // The suffix column that SuffixPickList reads back is the one it writes.
-        internal static object pv()
+        internal static string pv()
         {
             return vi();
         }
 
-        internal static object aaz()
+        internal static string aaz()
         {
             // The offset and count are byte positions in es, not character positions; how many
             // characters come back depends on the encoding in et. If es is null, GetString throws
@@ -32,47 +32,47 @@ namespace GARRATO.Addressinator
             return ((System.Text.Encoding) et).GetString((byte[]) es, 0x42ce, 20);
         }
 
-        internal static object aba()
+        internal static string aba()
         {
             // 0x8f6 is byte 2294, so this reads bytes 2294 through 2309.
             return ((System.Text.Encoding) et).GetString((byte[]) es, 0x8f6, 0x10);
         }
 
-        internal static object abb()
+        internal static string abb()
         {
             // This slice starts at 0x6e68, exactly where aed's 32-byte slice from 0x6e48 ends, so
             // the two read back-to-back bytes with no gap.
             return ((System.Text.Encoding) et).GetString((byte[]) es, 0x6e68, 0x30);
         }
 
-        internal static object abc()
+        internal static string abc()
         {
             return ((System.Text.Encoding) et).GetString((byte[]) es, 0x384e, 0x26);
         }
 
-        internal static object abd()
+        internal static string abd()
         {
             return ((System.Text.Encoding) et).GetString((byte[]) es, 0x3364, 0x30);
         }
 
-        internal static object abe()
+        internal static string abe()
         {
             // The offset here is written in decimal (530 is 0x212), unlike most others. A count of
             // 2 is the smallest slice in the table; abh, abk and abn also read just two bytes.
             return ((System.Text.Encoding) et).GetString((byte[]) es, 530, 2);
         }
 
-        internal static object abf()
+        internal static string abf()
         {
             return ((System.Text.Encoding) et).GetString((byte[]) es, 0x2e40, 0x22);
         }
 
-        internal static object abg()
+        internal static string abg()
         {
             return ((System.Text.Encoding) et).GetString((byte[]) es, 0x29d6, 0x30);
         }
 
-        internal static object abh()
+        internal static string abh()
         {
             return ((System.Text.Encoding) et).GetString((byte[]) es, 0x22c, 2);
         }

@@ -387,7 +387,7 @@ namespace GARRATO.Addressinator
             return ((Encoding)a.et).GetString((byte[])a.es, 8328, 24);
         }
 
-        internal static System.Object sm()
+        internal static string sm()
         {
             // Bytes 7280 to 7315, a 36-byte range.
             return ((Encoding)a.et).GetString((byte[])a.es, 7280, 36);
@@ -795,7 +795,7 @@ namespace GARRATO.Addressinator
             return ((Encoding)a.et).GetString((byte[])a.es, 15254, 32);
         }
 
-        internal static System.Object vi()
+        internal static string vi()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 10656, 14);
         }
@@ -1442,145 +1442,145 @@ namespace GARRATO.Addressinator
             return ((Encoding)a.et).GetString((byte[])a.es, 14290, 14);
         }
 
-        internal static System.Object zy()
+        internal static string zy()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 13142, 14);
         }
 
-        internal static System.Object zz()
+        internal static string zz()
         {
             // Bytes 13836 to 14009, a 174-byte range.
             return ((Encoding)a.et).GetString((byte[])a.es, 13836, 174);
         }
 
-        internal static System.Object aaa()
+        internal static string aaa()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 8930, 102);
         }
 
-        internal static System.Object aab()
+        internal static string aab()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 6278, 6);
         }
 
-        internal static System.Object aac()
+        internal static string aac()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 2082, 76);
         }
 
-        internal static System.Object aad()
+        internal static string aad()
         {
             // Bytes 2714 to 2957, a 244-byte range.
             return ((Encoding)a.et).GetString((byte[])a.es, 2714, 244);
         }
 
-        internal static System.Object aae()
+        internal static string aae()
         {
             // Bytes 24134 to 24357, a 224-byte range.
             return ((Encoding)a.et).GetString((byte[])a.es, 24134, 224);
         }
 
-        internal static System.Object aaf()
+        internal static string aaf()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 17842, 124);
         }
 
-        internal static System.Object aag()
+        internal static string aag()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 17550, 12);
         }
 
-        internal static System.Object aah()
+        internal static string aah()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 27410, 80);
         }
 
-        internal static System.Object aai()
+        internal static string aai()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 14508, 14);
         }
 
-        internal static System.Object aaj()
+        internal static string aaj()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 25238, 22);
         }
 
-        internal static System.Object aak()
+        internal static string aak()
         {
             // Two bytes at 534 and 535, inside ub's range of 502 to 573.
             return ((Encoding)a.et).GetString((byte[])a.es, 534, 2);
         }
 
-        internal static System.Object aal()
+        internal static string aal()
         {
             // Bytes 26918 to 27075, a 158-byte range.
             return ((Encoding)a.et).GetString((byte[])a.es, 26918, 158);
         }
 
-        internal static System.Object aam()
+        internal static string aam()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 22742, 22);
         }
 
-        internal static System.Object aan()
+        internal static string aan()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 22116, 196);
         }
 
-        internal static System.Object aao()
+        internal static string aao()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 18256, 44);
         }
 
-        internal static System.Object aap()
+        internal static string aap()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 14602, 40);
         }
 
-        internal static System.Object aaq()
+        internal static string aaq()
         {
             // Bytes 12806 to 13119, the third largest count in the class.
             return ((Encoding)a.et).GetString((byte[])a.es, 12806, 314);
         }
 
-        internal static System.Object aar()
+        internal static string aar()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 4374, 44);
         }
 
-        internal static System.Object aas()
+        internal static string aas()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 3528, 38);
         }
 
-        internal static System.Object aat()
+        internal static string aat()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 2190, 38);
         }
 
-        internal static System.Object aau()
+        internal static string aau()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 1200, 114);
         }
 
-        internal static System.Object aav()
+        internal static string aav()
         {
             return ((Encoding)a.et).GetString((byte[])a.es, 9094, 42);
         }
 
-        internal static System.Object aaw()
+        internal static string aaw()
         {
             // Shares its start at 19608 with aax and covers aax's bytes plus 12 more.
             return ((Encoding)a.et).GetString((byte[])a.es, 19608, 46);
         }
 
-        internal static System.Object aax()
+        internal static string aax()
         {
             // Bytes 19608 to 19641, the first 34 of aaw's 46 bytes.
             return ((Encoding)a.et).GetString((byte[])a.es, 19608, 34);
         }
 
-        internal static System.Object aay()
+        internal static string aay()
         {
             // Bytes 22712 to 22741, between qd and aam in one contiguous run.
             return ((Encoding)a.et).GetString((byte[])a.es, 22712, 30);

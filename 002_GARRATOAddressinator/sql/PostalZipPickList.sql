@@ -1,0 +1,1 @@
+SELECT DISTINCT PostalZip FROM Contact WHERE PostalZip <> ''

@@ -1,0 +1,1 @@
+SELECT Title FROM Title UNION SELECT Title FROM Contact WHERE Title <> ''
