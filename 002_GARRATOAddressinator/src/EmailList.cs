@@ -106,29 +106,27 @@ namespace GARRATO.Addressinator
 					if (words == null || words.GetLength(0) == 0)
 						return;
 
-					sb.Append("SELECT " + email + " AS EmailAddress FROM Contact AS cnt LEFT JOIN Custom AS cst ON cnt.ID = cst.ContactID WHERE ");
+					sb.Append("SELECT " + email + " AS [" + email + "] FROM Contact AS cnt LEFT JOIN Custom AS cst ON cnt.ID = cst.ContactID WHERE ");
 					foreach (string wdString in words)
 					{
 						if (wdString.IndexOf(AyaBizUtils.QUOTE) != -1)
 						{
-							sb.Append("Sig LIKE '%" + wdString.Replace("'", "''") + "%' AND ");
+							sb.Append("cst.Sig LIKE '%" + wdString.Replace("'", "''") + "%' AND ");
 						}
 						else
 						{
-							sb.Append("Sig LIKE '%" + wdString.Replace("'", "''") + "%' AND ");
+							sb.Append("cst.Sig LIKE '%" + wdString.Replace("'", "''") + "%' AND ");
 						}
 					}
-					sb.Length -= 2;
+					sb.Length -= 4;
 					sb.Append(" AND ");
-					sb.Append(email + " LIKE '%@%' HAVING COUNT(Sig) = ");
-					sb.Append(words.GetLength(0).ToString());
-					sb.Append(") AS t ORDER BY EmailAddress");
+					sb.Append(email + " LIKE '%@%'");
 					dr = DBUtil.GetReader(sb.ToString());
 
 				}
 				else
 				{
-					dr = DBUtil.GetReader("EmailList.GroupID.sql" + email + ") AS t WHERE " + email);
+					dr = DBUtil.GetReader("EmailList.sql" + email + " LIKE '%@%' GROUP BY " + email);
 
 				}
 				String EmailAddr = "";

@@ -124,7 +124,7 @@ namespace GARRATO.Addressinator
         BrokenRules.Assert(Messages.cName, Messages.eNameBreak, Messages.err, (value.Length == 0));
 			// Names of 1 to 255 characters pass. Empty or longer names break the rule but are
 			// still stored and mark the object dirty.
-			BrokenRules.Assert(Messages.cName, Messages.eNameTooBig, Messages.err, (value.Length > 255));
+			BrokenRules.Assert(Messages.eNameTooBig, Messages.eNameTooBig, Messages.err, (value.Length > 255));
 
         //end validation rules ////////////////////////////////////////////
         MarkDirty();
@@ -154,7 +154,7 @@ namespace GARRATO.Addressinator
 
         BrokenRules.Assert(Messages.cReportKey, Messages.eReportKeyBreak, Messages.err, (value.Length == 0));
 			// Same 1 to 255 length rule as Name, with its own messages.
-			BrokenRules.Assert(Messages.cReportKey, Messages.eReportKeyTooBig, Messages.err, (value.Length > 255));
+			BrokenRules.Assert(Messages.eReportKeyTooBig, Messages.eReportKeyTooBig, Messages.err, (value.Length > 255));
 
         //end validation rules ////////////////////////////////////////////
         MarkDirty();
