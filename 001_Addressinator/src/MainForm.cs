@@ -21,7 +21,7 @@ using System.IO;
 using CSLA.Security;
 
 using GARRATO.Addressinator;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 using DevExpress.XtraReports.UI;
 using Microsoft.Win32;
@@ -166,7 +166,7 @@ namespace Addressinator
                         Close();
                         return;
                     }
-                    else if (ex.InnerException is FirebirdSql.Data.Firebird.FbException)
+                    else if (ex.InnerException is FirebirdSql.Data.FirebirdClient.FbException)
                     {
                         FbException fbe = (FbException)ex.InnerException;
                         // from Firebird docs:
@@ -782,7 +782,7 @@ namespace Addressinator
                     // Date fields use the picker with the custom sFmt format.
                     // RepopulateCustomsFields fills it with DateTimePicker.MinimumDateTime when
                     // reading the date.
-                    case FieldType.Date:
+                    case FieldType.DateTime:
                         DateTimePicker dtp = new DateTimePicker();
                         dtp.MinDate = DateTime.MinValue;
                         dtp.Format = DateTimePickerFormat.Custom;
@@ -791,7 +791,7 @@ namespace Addressinator
                         edit = dtp;
                         prompt = CreateLabel(custom.Prompt);
                         break;
-                    case FieldType.Boolean:
+                    case FieldType.TrueFalse:
                         CheckBox chk = new CheckBox();
                         chk.Enabled = bCanEdit;
                         edit = chk;
@@ -799,8 +799,8 @@ namespace Addressinator
                         break;
                     // EMail and URL fields share an unlimited text box. Their prompt is a
                     // LinkLabel, so clicking it opens the link built from the current value.
-                    case FieldType.EMail:
-                    case FieldType.URL:
+                    case FieldType.EmailAddress:
+                    case FieldType.WebsiteAddress:
                         TextBox t1 = CreateTextbox();
                         t1.Enabled = bCanEdit;
                         edit = t1;
@@ -959,10 +959,9 @@ namespace Addressinator
         }
 
         /// <summary>
-        /// Column names shared by the group, contact and company pick lists and by the membership
-        /// grid.
+        /// Column names of the group pick list, shared by the membership grid.
         /// </summary>
-        const String groupPickerDisplayColumn = "DisplayText";
+        const String groupPickerDisplayColumn = "Name";
         const String groupPickerValueColumn = "ID";
 
         /// <summary>
@@ -999,7 +998,7 @@ namespace Addressinator
                 bIgnoreSelectedGroupChanged = false;
             }
 
-            cbContacts.DisplayMember = groupPickerDisplayColumn;
+            cbContacts.DisplayMember = "Contact";
             cbContacts.ValueMember = groupPickerValueColumn;
 
             ContactPickList cpl = null;
@@ -1094,7 +1093,7 @@ namespace Addressinator
         private void RepopulateCompanyList()
         {
             Cursor.Current = Cursors.WaitCursor;
-            cbCompany.DisplayMember = groupPickerDisplayColumn;
+            cbCompany.DisplayMember = "Company";
             cbCompany.DataSource = CompanyPickList.GetList();
         }
 
@@ -1191,19 +1190,19 @@ namespace Addressinator
 
                 switch (custom.Type)
                 {
-                    case FieldType.Date:
+                    case FieldType.DateTime:
                         DateTimePicker dtp = (DateTimePicker)values[i];
                         // DateTimePicker.MinimumDateTime, the lowest value the picker accepts, is
                         // passed as the second argument.
                         dtp.Value = currentContact.GetCustomFieldAsDateTime(i, DateTimePicker.MinimumDateTime);
                         dtp.Leave += new EventHandler(values_Leave);
                         break;
-                    case FieldType.Boolean:
+                    case FieldType.TrueFalse:
                         CheckBox chk = (CheckBox)values[i];
                         chk.Checked = currentContact.GetCustomFieldAsBool(i);
                         chk.Leave += new EventHandler(values_Leave);
                         break;
-                    case FieldType.EMail:
+                    case FieldType.EmailAddress:
                         // Links is cleared before the new link is added, so the label keeps one
                         // link that covers its whole text.
                         LinkLabel lbl = (LinkLabel)prompts[i];
@@ -1215,7 +1214,7 @@ namespace Addressinator
                         t1.Text = currentContact.GetCustomField(i);
                         t1.Leave += new EventHandler(values_Leave);
                         break;
-                    case FieldType.URL:
+                    case FieldType.WebsiteAddress:
                         LinkLabel l = (LinkLabel)prompts[i];
                         LinkLabel.Link link2 = new LinkLabel.Link();
                         link2.LinkData = currentContact.GetCustomFieldAsHttpUrl(i);
@@ -1321,15 +1320,15 @@ namespace Addressinator
 
                 switch (custom.Type)
                 {
-                    case FieldType.Date:
+                    case FieldType.DateTime:
                         // Dates are stored with DateTime.ToString() in the current culture.
                         currentContact.SetCustomField(i, ((DateTimePicker)values[i]).Value.ToString());
                         break;
-                    case FieldType.Boolean:
+                    case FieldType.TrueFalse:
                         // Booleans are stored as bool.ToString(), which gives "True" or "False".
                         currentContact.SetCustomField(i, ((CheckBox)values[i]).Checked.ToString());
                         break;
-                    case FieldType.EMail:
+                    case FieldType.EmailAddress:
 
                         // The style is reset first, so an address that has been corrected loses
                         // the error highlight.
@@ -1362,7 +1361,7 @@ namespace Addressinator
                         ll1.Links.Clear();
                         ll1.Links.Add(link1);
                         break;
-                    case FieldType.URL:
+                    case FieldType.WebsiteAddress:
                         string sHttpUrl = ((TextBox)values[i]).Text;
                         currentContact.SetCustomField(i, sHttpUrl);
 
@@ -2002,12 +2001,12 @@ namespace Addressinator
             // full licence clears the trial mark.
             if (AyaBizUtils.Trial)
             {
-                Util.SetReportAsTrialVersion(xtraReport, true);
+                Util.AlertWatermark(xtraReport, true);
                 xtraReport.PrintingSystem.SetCommandVisibility(DevExpress.XtraPrinting.PrintingSystemCommand.Save, DevExpress.XtraPrinting.CommandVisibility.None);
             }
             else
             { 
-                Util.SetReportAsTrialVersion(xtraReport, false); 
+                Util.AlertWatermark(xtraReport, false); 
             }
 
             xtraReport.ShowPreviewDialog();

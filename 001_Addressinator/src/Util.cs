@@ -17,7 +17,7 @@ using DevExpress.XtraPrinting.Drawing;
 using CSLA.Security;
 using GARRATO.Data;
 using GARRATO.Addressinator;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using Addressinator;
 using System.Data.SqlClient;
 
@@ -127,16 +127,16 @@ namespace Addressinator {
 			Assembly myApp = Assembly.GetExecutingAssembly();
 			AssemblyName myAssmName = myApp.GetName();
 			mySB.Append("Program: " + myAssmName.Name + @", " + myAssmName.Version.ToString() + "\r\n");
-			mySB.Append(TorsaVanUtils.SubVersion);
+			mySB.Append(AyaBizUtils.SubVersion);
 			mySB.Append("Package Name: " + myAssmName.CodeBase + "\r\n");
 			mySB.Append("Assemblies: \r\n");
 			foreach (AssemblyName myName in myApp.GetReferencedAssemblies()) {
 				mySB.Append("  " + myName.Name + @", " + myName.Version.ToString() + "\r\n");
 			}
 			// Added only in remote mode, and only when the diagnostics text is non-empty.
-			if (UsingDataPortal && TorsaVanUtils.PortalDiagnostics!="") {
+			if (UsingDataPortal && AyaBizUtils.PortalDiagnostics!="") {
 				mySB.Append(@"SetupDiagnostics:");
-				mySB.Append(TorsaVanUtils.PortalDiagnostics);
+				mySB.Append(AyaBizUtils.PortalDiagnostics);
 			}
 
 			return mySB.ToString();

@@ -136,12 +136,12 @@ namespace Addressinator {
 					Util.PromptWithIconOKOnly("Clipboard does not contain a valid key.", MessageBoxIcon.Hand);
 					return;
 				}
-				if (!TorsaVanUtils.Insert(data)) {
+				if (!AyaBizUtils.Insert(data)) {
 					Util.PromptWithIconOKOnly("ERROR INSERTING LICENSE KEY -SHUTTING DOWN-", MessageBoxIcon.Hand);
 					Application.Exit();
 					return;
 				}
-				edNotes.Text = TorsaVanUtils.View();
+				edNotes.Text = AyaBizUtils.View();
 				// The application exits after a successful install too, matching the restart the
 				// message asks for.
 				Util.PromptWithIconOKOnly("Key installed correctly - you must restart to make it effective.", MessageBoxIcon.Information);
@@ -152,7 +152,7 @@ namespace Addressinator {
 		}
 
 		private void eraseDatabaseToolStripMenuItem_Click(object sender, System.EventArgs e) {
-			if (TorsaVanUtils.Trial) {
+			if (AyaBizUtils.Trial) {
 				MessageBox.Show(@"Unable to perform operation in Trial mode.");
 				return;
 			}
@@ -168,10 +168,10 @@ namespace Addressinator {
 		}
 
 		private void XForm_Load(object sender, System.EventArgs e) {
-			edNotes.Text = TorsaVanUtils.View();
+			edNotes.Text = AyaBizUtils.View();
 			// Shown only when Multipass is true and the configured server type is not already
 			// MSSQLDatabase.
-			mnuMigrateToSQL.Visible = TorsaVanUtils.Multipass && (TorsaVanUtils.DataBaseServerType != GARRATO.Data.DataBaseType.MSSQLDatabase);
+			mnuMigrateToSQL.Visible = AyaBizUtils.Multipass && (AyaBizUtils.DataBaseServerType != GARRATO.Data.DataBaseType.SqlServer);
 		}
 
 		private void mnuMigrateToSQL_Click(object sender, System.EventArgs e) {

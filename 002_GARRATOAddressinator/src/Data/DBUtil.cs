@@ -17,14 +17,14 @@ namespace GARRATO.Addressinator
 		private static Database mDB;
 
 		/// <summary>
-		/// The database of the "Addressinator" connection string setting.
+		/// The database of the connection string setting that the dsnLoc setting names.
 		/// </summary>
 		public static Database DB
 		{
 			get
 			{
 				if (mDB == null)
-					mDB = new Database("Addressinator");
+					mDB = new Database(System.Configuration.ConfigurationManager.AppSettings["dsnLoc"]);
 				return mDB;
 			}
 		}

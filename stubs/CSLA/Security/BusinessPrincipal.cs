@@ -29,7 +29,7 @@ namespace CSLA.Security
 		public static void Login(string username, string password)
 		{
 			BusinessPrincipal principal = new BusinessPrincipal();
-			ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings["Addressinator"];
+			ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings[ConfigurationManager.AppSettings["dsnLoc"]];
 			using (DbConnection cn = DbProviderFactories.GetFactory(settings.ProviderName).CreateConnection())
 			{
 				cn.ConnectionString = settings.ConnectionString;
