@@ -1028,6 +1028,7 @@ namespace Addressinator
             if (cpl.ContainsCurrentContact)
             {
                 cbContacts.SelectedValue = idContact;
+                if (currentContact == null) RepopulateCustomsFields();
             }
             else
             {

@@ -1,5 +1,6 @@
 /*
- * Starts the program: visual styles are switched on and the main window runs the message loop.
+ * Starts the program: visual styles are switched on and the main window runs the message loop. A
+ * main window that closed itself while starting has shown its reason already, so nothing runs.
  */
 using System;
 using System.Windows.Forms;
@@ -13,7 +14,9 @@ namespace Addressinator
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			Application.Run(new MainForm());
+			MainForm form = new MainForm();
+			if (!form.IsDisposed)
+				Application.Run(form);
 		}
 	}
 }
