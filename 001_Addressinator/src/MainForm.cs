@@ -1258,6 +1258,9 @@ namespace Addressinator
         /// </summary>
         private void RepopulateGroupMemberships()
         {
+            // A grid on a tab page that has not been shown yet binds only when it first shows,
+            // which would drop the settings below; its handle makes it bind now.
+            IntPtr gridHandle = dgvGroupMembership.Handle;
             dgvGroupMembership.DataSource = GroupPickList.GetListStaticOnly(Guid.Empty);
 
             dgvGroupMembership.Columns[groupPickerValueColumn].Visible = false;
