@@ -177,6 +177,9 @@ namespace Addressinator.Tests
 				Call("btnRefresh_Click");
 				Assert.Equal(1, Count("SELECT COUNT(*) FROM GroupContact WHERE GroupID = ? AND ContactID = ?", friends, ann.ID));
 				Assert.Equal(true, grid.Rows[0].Cells["bMember"].Value);
+				// The ticks stand when the Groups tab shows for the first time.
+				Ctl<TabControl>("tab").SelectedIndex = 2;
+				Assert.Equal(true, grid.Rows[0].Cells["bMember"].Value);
 
 				Call("dgvGroupMembership_CellClick", null, new DataGridViewCellEventArgs(0, 0));
 				Call("btnRefresh_Click");
