@@ -207,7 +207,7 @@ namespace GARRATO.Addressinator
 		public static string GetTokenedString(string text)
 		{
 			string[] words = ParseCSV(text).Split(',');
-			StringBuilder sql = new StringBuilder("SELECT ContactID FROM Custom WHERE 1=1");
+			StringBuilder sql = new StringBuilder("SELECT ContactID FROM CustomData WHERE 1=1");
 			foreach (string word in words)
 				sql.Append(" AND Sig LIKE ?");
 			object[] args = new object[words.Length];
