@@ -116,10 +116,10 @@ namespace GARRATO.Addressinator
 							SB.Append(" [contact].ID = '"+ safe +"' or");
 					}
 					SB.Length = SB.Length - 2;
-					SB.Append("or [contact].firstname like '%"+ Fragmented.GetLength(0).ToString() + "%'");
+					SB.Append("or [contact].firstname like ?");
 					#endregion
 
-					dr = DBUtil.GetReader(SB.ToString());
+					dr = DBUtil.GetReader(SB.ToString(), "%" + C.SearchText + "%");
 				}
 				else
 				{

@@ -121,6 +121,7 @@ namespace Addressinator.Tests
 			NewContact("Ann", "Smith");
 			NewContact("Bob", "Smithers");
 			NewContact("Cy", "Dunn");
+			NewContact("Temp12", "Bulk");
 			Run(() =>
 			{
 				ToolStripTextBox search = Ctl<ToolStripTextBox>("mnutbSearch");
@@ -135,18 +136,22 @@ namespace Addressinator.Tests
 				Assert.Equal(new[] { "Smith, Ann", "Smithers, Bob" }, Listed());
 				Assert.Equal("Addressinator - Search Results", Main.Text);
 				Call("mnuClearSearchResults_Click");
-				Assert.Equal(3, Listed().Length);
+				Assert.Equal(4, Listed().Length);
 				Assert.Equal(Constants.Search_Hint_Text, search.Text);
 
 				find("dunn");
 				Assert.Equal(new[] { "Dunn, Cy" }, Listed());
+				find("nowhere");
+				Assert.Empty(Listed());
+				find("temp1");
+				Assert.Equal(new[] { "Bulk, Temp12" }, Listed());
 				find("");
-				Assert.Equal(3, Listed().Length);
+				Assert.Equal(4, Listed().Length);
 
 				find("smith");
 				Call("mnuNewSearchGroup_Click");
 				ChooseGroup("Edit Group Components...");
-				Assert.Equal(3, Listed().Length);
+				Assert.Equal(4, Listed().Length);
 				ChooseGroup("\"smith\"");
 				Assert.Equal(new[] { "Smith, Ann", "Smithers, Bob" }, Listed());
 			});
