@@ -1,7 +1,7 @@
 /*
- * Reads the command registered for mailto links under HKEY_CLASSES_ROOT and turns its first word
- * into a full program path. When no command is registered, or reading fails, a fixed text is
- * returned instead.
+ * Reads the command registered for mailto links under HKEY_CLASSES_ROOT and turns its program (its
+ * first word, or the path in quotes) into a full program path. When no command is registered, or
+ * reading fails, a fixed text is returned instead.
  */
 using System;
 
@@ -23,10 +23,15 @@ namespace Addressinator
 					key = key.OpenSubKey(@"mailto\shell\open\command");
 					if (key==null) return defaultClient;
 					Object o = key.GetValue("");
+					key.Close();
 					if (o == null) return defaultClient;
 					string temp = o.ToString();
-					// the comand line might have file names e.g Netscape
-					temp = temp.Split(" ".ToCharArray())[0];
+					// the comand line might have file names e.g Netscape; a quoted program path
+					// may hold spaces and ends at its closing quote
+					if (temp.StartsWith("\""))
+						temp = temp.Substring(1, temp.IndexOf('"', 1) - 1);
+					else
+						temp = temp.Split(" ".ToCharArray())[0];
 
 					// the above does not give the fully qualified name
 					defaultClient = Path.GetFullPath(temp);

@@ -604,13 +604,13 @@ namespace Addressinator
                     default:
                         break;
                 }
-                // Exceptions are caught in this method, so for them e.Error stays null in
-                // bw_RunWorkerCompleted, and the count message appears after this prompt.
+                // An exception is passed on with the input-file message as e.Error, which
+                // bw_RunWorkerCompleted reports together with the count.
                 lLastImportCount = (long)e.Result;
             }
             catch (Exception ex)
             { 
-                Util.PromptWithIconOKOnly("Something went wrong with the input file.\r\n\r\n" + Util.CrackException(ex).Message, MessageBoxIcon.Error);
+                throw new Exception("Something went wrong with the input file.\r\n\r\n" + Util.CrackException(ex).Message, ex);
             }
         }
 
@@ -645,9 +645,9 @@ namespace Addressinator
             {
                 Util.PromptWithIconOKOnly(lLastImportCount.ToString() + " records imported.", MessageBoxIcon.Information);
             }
-            // The lists are refreshed only when something was imported. Clearing currentContact
-            // lets the reload pick a contact from the new list.
-            if (lLastImportCount > 0)
+            // The lists are refreshed when something was imported, or may have been before an
+            // error. Clearing currentContact lets the reload pick a contact from the new list.
+            if (lLastImportCount > 0 || e.Error != null)
             {
                 currentContact = null;
                 AddPickLists();
@@ -732,6 +732,13 @@ namespace Addressinator
         /// </summary>
         private void BuildCustomFieldsUI()
         {
+            // Disposing the old prompts and editors frees their handles and takes them out of the
+            // panels.
+            for (int i = MAXCUSTOMFIELDS - 1; i > -1; i--)
+            {
+                if (prompts[i] != null) prompts[i].Dispose();
+                if (values[i] != null) values[i].Dispose();
+            }
             splitPage1LeftSide.Panel1.Controls.Clear();
             splitPage1LeftSide.Panel2.Controls.Clear();
             splitPage1RightSide.Panel1.Controls.Clear();
@@ -1196,11 +1203,13 @@ namespace Addressinator
                         // DateTimePicker.MinimumDateTime, the lowest value the picker accepts, is
                         // passed as the second argument.
                         dtp.Value = currentContact.GetCustomFieldAsDateTime(i, DateTimePicker.MinimumDateTime);
+                        dtp.Leave -= new EventHandler(values_Leave);
                         dtp.Leave += new EventHandler(values_Leave);
                         break;
                     case FieldType.TrueFalse:
                         CheckBox chk = (CheckBox)values[i];
                         chk.Checked = currentContact.GetCustomFieldAsBool(i);
+                        chk.Leave -= new EventHandler(values_Leave);
                         chk.Leave += new EventHandler(values_Leave);
                         break;
                     case FieldType.EmailAddress:
@@ -1213,6 +1222,7 @@ namespace Addressinator
                         lbl.Links.Add(link1);
                         TextBox t1 = (TextBox)values[i];
                         t1.Text = currentContact.GetCustomField(i);
+                        t1.Leave -= new EventHandler(values_Leave);
                         t1.Leave += new EventHandler(values_Leave);
                         break;
                     case FieldType.WebsiteAddress:
@@ -1223,11 +1233,13 @@ namespace Addressinator
                         l.Links.Add(link2);
                         TextBox t2 = (TextBox)values[i];
                         t2.Text = currentContact.GetCustomField(i);
+                        t2.Leave -= new EventHandler(values_Leave);
                         t2.Leave += new EventHandler(values_Leave);
                         break;
                     default:
                         TextBox t = (TextBox)values[i];
                         t.Text = currentContact.GetCustomField(i);
+                        t.Leave -= new EventHandler(values_Leave);
                         t.Leave += new EventHandler(values_Leave);
                         break;
                 }        
@@ -1578,11 +1590,11 @@ namespace Addressinator
             }
 
             // Edit Group and Delete Group Contacts show only when a real group, not the Guid.Empty
-            // entry, is selected.
+            // entry, is selected, and only to a user with the rights they need.
             if (SelectedGroup != Guid.Empty)
             {
-                mnuEditGroup.Visible = true;
-                mnuDeleteGroupContacts.Visible = true;
+                mnuEditGroup.Visible = bCanEdit;
+                mnuDeleteGroupContacts.Visible = bCanDelete;
             }
             else
             {
@@ -1882,11 +1894,14 @@ namespace Addressinator
             if (currentContact == null) { return; }
             if (CheckAndSaveCurrentContactIfDirty())
             {
+                // As for a new contact, the clone's ID wins over the combo's selection.
+                bNewContact = true;
                 CancelSearch();
                 // The clone replaces currentContact; the original is no longer held by the form.
                 currentContact = currentContact.NewClone();
                 RepopulateList(true);
                 RepopulateCustomsFields();
+                bNewContact = false;
             }
         }
 
@@ -1947,6 +1962,7 @@ namespace Addressinator
 
         private void mnuContactPrint_Click(object sender, EventArgs e)
         {
+            if (currentContact == null) { return; }
             if (CheckAndSaveCurrentContactIfDirty())
             {
                 DoReport(false);
@@ -1972,11 +1988,17 @@ namespace Addressinator
 
             Cursor.Current = Cursors.WaitCursor;
             if (rsel.ShowDialog() != DialogResult.OK)
+            {
+                rsel.Dispose();
                 return;
+            }
 
             // Guid.Empty means the selector returned OK without a report chosen.
             if (rsel.ReportID == Guid.Empty)
+            {
+                rsel.Dispose();
                 return;
+            }
 
             Report r = Report.GetItem(rsel.ReportID);
             rsel.Dispose();

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GARRATO.Addressinator;
 using Xunit;
@@ -31,6 +32,9 @@ namespace Addressinator.Tests
 				Call("btnNext_Click");
 				Assert.Equal("Ann", Current.FirstName);
 				Assert.Equal(Current.ID, Ctl<ComboBox>("cbContacts").SelectedValue);
+				// However often contacts load, an editor keeps one Leave handler.
+				EventHandlerList events = Get<EventHandlerList>(Ctl<Control[]>("values")[0], "Events");
+				Assert.Single(events[typeof(Control).GetField("LeaveEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)].GetInvocationList());
 
 				Sql("UPDATE Contact SET City = 'Rome' WHERE ID = ?", Current.ID);
 				Call("btnRefresh_Click");
@@ -53,6 +57,7 @@ namespace Addressinator.Tests
 
 				list.SelectedValue = ann.ID;
 				Call("mnuNewContactDuplicate_Click");
+				Assert.StartsWith("Lee CLONE: ", Current.LastName);
 				Contact clone = Contact.GetItem((Guid)DBUtil.GetScalar("SELECT ID FROM Contact WHERE LastName LIKE 'Lee CLONE: %'"));
 				Assert.Equal(new[] { "Ann", "Oslo", "ann@example.com" }, new[] { clone.FirstName, clone.City, clone.Custom0 });
 				Assert.Equal(3, list.Items.Count);

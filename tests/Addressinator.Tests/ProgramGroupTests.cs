@@ -108,7 +108,13 @@ namespace Addressinator.Tests
 			ExpectMessage("Are you sure you want to delete 2 contacts?", DialogResult.Yes);
 			Run(() =>
 			{
+				// A user without delete rights is not offered the deletion.
+				Set(Main, "bCanDelete", false);
 				ChooseGroup("Work");
+				Assert.False(Ctl<ToolStripMenuItem>("mnuDeleteGroupContacts").Available);
+				Set(Main, "bCanDelete", true);
+				Call("SetUI", null, EventArgs.Empty);
+				Assert.True(Ctl<ToolStripMenuItem>("mnuDeleteGroupContacts").Available);
 				Call("mnuDeleteGroupContacts_Click");
 				Assert.Empty(Listed());
 			});

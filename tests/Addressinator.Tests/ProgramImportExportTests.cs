@@ -103,7 +103,7 @@ namespace Addressinator.Tests
 			Run(() =>
 			{
 				// The .ABD reader needs the Jet OLE DB provider, which this machine lacks.
-				Pick("dlgOpen", "mnuImportContacts_Click", abd, "Something went wrong with the input file.", "0 records imported.");
+				Pick("dlgOpen", "mnuImportContacts_Click", abd, "Something went wrong with the input file.");
 				Pick("dlgOpen", "mnuImportContacts_Click", txt, "Import source name must be .ABD, .ADR or .CSV.");
 			});
 			File.Delete(abd);
@@ -116,7 +116,12 @@ namespace Addressinator.Tests
 			for (int i = 0; i < 24; i++)
 				NewContact("Ann" + i, "Lee");
 			string csv = TempFile(".CSV", ",Bob,,Ray,,,,,,,", ",Cy,,Dunn,,,,,,,", ",Di,,Moe,,,,,,,");
-			Run(() => Pick("dlgOpen", "mnuImportContacts_Click", csv, "Something went wrong with the input file.", "records imported."));
+			Run(() =>
+			{
+				Pick("dlgOpen", "mnuImportContacts_Click", csv, "Something went wrong with the input file.");
+				// The contact imported before the error is listed.
+				Assert.Contains("Ray, Bob", Listed());
+			});
 			Assert.Equal(25, Count("SELECT COUNT(*) FROM Contact"));
 			File.Delete(csv);
 		}

@@ -87,6 +87,7 @@ namespace Addressinator.Tests
 		public void NoReportOrACancelledChoiceShowsNoPreview()
 		{
 			NewContact("Ann", "Lee");
+			Guid empty = NewGroup("Empty");
 			Expect<ReportSelector>(f => Click(f, "btnOK"));
 			Expect<ReportSelector>();
 			Run(() =>
@@ -94,6 +95,9 @@ namespace Addressinator.Tests
 				Call("mnuContactPrint_Click");
 				NewReport("List");
 				Call("mnuGroupPrint_Click");
+				// With no contact listed, printing the contact does nothing.
+				Get<ComboBox>(Main, "cbGroups").SelectedValue = empty;
+				Call("mnuContactPrint_Click");
 			});
 		}
 	}

@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using GARRATO.Addressinator;
+using Microsoft.Win32;
 using Xunit;
 
 namespace Addressinator.Tests
@@ -50,7 +51,15 @@ namespace Addressinator.Tests
 		{
 			Guid club = NewGroup("Friends");
 			NewContact("Ann", "Lee", "Oslo", "ann@example.com", club);
-			Expect<About>(f => Assert.Contains("Program: Addressinator, 4.1", Get<TextBox>(f, "edInfo").Text));
+			// A mail program registered the usual way, by a quoted path that holds a space.
+			using (RegistryKey command = Registry.ClassesRoot.CreateSubKey(@"mailto\shell\open\command"))
+				command.SetValue("", "\"/opt/mail app/mailer\" -compose \"%1\"");
+			Expect<About>(f =>
+			{
+				Registry.ClassesRoot.DeleteSubKeyTree("mailto");
+				Assert.Contains("Program: Addressinator, 4.1", Get<TextBox>(f, "edInfo").Text);
+				Assert.Contains(":/opt/mail app/mailer /depth:", Get<TextBox>(f, "edInfo").Text);
+			});
 			Expect<EmailSettings>(f => Assert.Equal(Global.GetItem().MaxEmails, Get<NumericUpDown>(f, "numMax").Value));
 			Expect<XForm>();
 			// The licence text stands in a string table whose data is absent: reading it fails into the
