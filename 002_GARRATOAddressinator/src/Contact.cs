@@ -1053,9 +1053,9 @@ namespace GARRATO.Addressinator
                 // while one inside a field becomes a space, so "A\r\nB" becomes "A B".
                 url = url.Trim();
                 url = url.Replace(Environment.NewLine, " ");
-                // EscapeUriString turns spaces into %20 and leaves reserved signs such as & and ?
-                // as they are.
-                return Uri.EscapeUriString(url);
+                // EscapeDataString turns spaces into %20 and also escapes reserved signs such as &,
+                // ? and #, so the whole address stays one query value.
+                return Uri.EscapeDataString(url);
             }
         }
 
@@ -1771,13 +1771,16 @@ namespace GARRATO.Addressinator
                                 mCustom19 }));
                             
 
-                            // Marked old only after every write has succeeded, so an exception
-                            // earlier in the block leaves the object new or dirty for another
-                            // attempt.
+                            tn.Commit();
+
+                            // Marked old only after every write and the commit have succeeded, so
+                            // an exception earlier leaves the object new or dirty for another
+                            // attempt. The queued group changes are done and are not made again by
+                            // a later save.
                             MarkOld();
                             mHasChangesAffectingContactList = false;
-
-                            tn.Commit();
+                            mGroupMembershipDeleted.Clear();
+                            mGroupMembershipAdded.Clear();
 
                             // Modified is updated in memory to the local save time only after
                             // commit. The database received the UTC form of the same instant.

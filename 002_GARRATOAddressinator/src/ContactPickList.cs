@@ -139,16 +139,16 @@ namespace GARRATO.Addressinator
 					switch(AyaBizUtils.CurrentUser.ContactListFormat)
 					{
 						case ContactPickListFormat.CompanyFirstMiddleLast:
-							concatContact = AyaBizUtils.SS("",dr.GetString("company"),", ") + dr.GetString("FirstName") + " " + dr.GetString("MiddleName") + " " + dr.GetString("LastName").Replace("  "," ");
+							concatContact = (AyaBizUtils.SS("",dr.GetString("company"),", ") + dr.GetString("FirstName") + " " + dr.GetString("MiddleName") + " " + dr.GetString("LastName")).Replace("  "," ");
 							break;
 						case ContactPickListFormat.CompanyLastFirstMiddle:
-							concatContact = AyaBizUtils.SS("",dr.GetString("company"),", ") + AyaBizUtils.SS("",dr.GetString("LastName"),", ") + dr.GetString("FirstName") + " " + dr.GetString("MiddleName").Replace("  "," ");
+							concatContact = (AyaBizUtils.SS("",dr.GetString("company"),", ") + AyaBizUtils.SS("",dr.GetString("LastName"),", ") + dr.GetString("FirstName") + " " + dr.GetString("MiddleName")).Replace("  "," ");
 							break;
 						case ContactPickListFormat.FirstMiddleLast:
-							concatContact = dr.GetString("FirstName") + " " + dr.GetString("MiddleName") + " " + dr.GetString("LastName").Replace("  "," ");
+							concatContact = (dr.GetString("FirstName") + " " + dr.GetString("MiddleName") + " " + dr.GetString("LastName")).Replace("  "," ");
 							break;
 						case ContactPickListFormat.LastFirstMiddle:
-							concatContact = AyaBizUtils.SS("",dr.GetString("LastName"),", ") + dr.GetString("FirstName") + " " + dr.GetString("MiddleName").Replace("  "," ");
+							concatContact = (AyaBizUtils.SS("",dr.GetString("LastName"),", ") + dr.GetString("FirstName") + " " + dr.GetString("MiddleName")).Replace("  "," ");
 							break;
 					}
 					concatContact = concatContact.Trim();

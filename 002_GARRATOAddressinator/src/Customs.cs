@@ -176,7 +176,6 @@ namespace GARRATO.Addressinator
             // Deleted items are saved before the live items in the same transaction.
             cust.Update(tx);
           }
-          ((System.Collections.CollectionBase)deletedList).Clear();
 
           //Insert/Update
           foreach (Custom cust in base.List)
@@ -187,6 +186,8 @@ namespace GARRATO.Addressinator
           // The commit happens only after every item has been saved. Any exception rolls back the
           // transaction and is rethrown to the caller.
           tx.Commit();
+          // Cleared only once committed, so after a rollback a retry deletes them again.
+          ((System.Collections.CollectionBase)deletedList).Clear();
         }
         catch (Exception)
         {

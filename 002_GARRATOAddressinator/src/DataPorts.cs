@@ -519,7 +519,7 @@ namespace GARRATO.Addressinator
                 AssemblyName an = a.GetName();
                 sb.Append("Executing Assembly Name: " + an.Name +
                     "; Version: " + an.Version.ToString() + "\r\n");
-                sb.Append("SubVersion: " + AyaBizUtils.SubVersion);
+                sb.Append("SubVersion: " + AyaBizUtils.SubVersion + "\r\n");
 
 
                 sb.Append("CodeBase: " + an.CodeBase + "\r\n");

@@ -228,7 +228,7 @@ namespace GARRATO.Addressinator
 		void buildExtract()
 		{
 			// if all text is extractable add it and return
-			if (rawtext.Length < maximumCharactersToExtract) { 
+			if (rawtext.Length <= maximumCharactersToExtract) { 
 				extract = rawtext; return; 
 			}
 

@@ -281,7 +281,7 @@ namespace GARRATO.Addressinator
           _cmd.AddInParameter(Messages.cUserID, DbType.Guid, _user);
           _cmd.Command.CommandText = Messages.eUserNameChecker;
           _reader = new SafeDataReader(DBUtil.DB.ExecuteReader(_cmd));
-          // If no user row matches the stored modifier, nothing is thrown and the save goes ahead.
+          // If no user row matches the stored modifier, the message names the modifier's ID.
           if (_reader.Read())
           {
             string _str = _reader.GetString(Messages.cFirstName) + " " + _reader.GetString(Messages.cLastName);
@@ -290,6 +290,8 @@ namespace GARRATO.Addressinator
             // them, raised as a plain Exception.
             throw new Exception(Messages.eModifyMessageOne + _str + Messages.eModifyMessageTwo);
           }
+          _reader.Close();
+          throw new Exception(Messages.eModifyMessageOne + _user.ToString() + Messages.eModifyMessageTwo);
         }
         _reader.Close();
         return;
@@ -398,10 +400,10 @@ namespace GARRATO.Addressinator
           try
           {
             DBUtil.DB.ExecuteNonQuery(_cmd, _trn);
-            // The object is marked clean inside the transaction. If the execute throws, the
-            // rollback runs and the object keeps its dirty state.
-            this.MarkOld();
             _trn.Commit();
+            // The object is marked clean only after the commit. If the execute or the commit
+            // throws, the rollback runs and the object keeps its dirty state.
+            this.MarkOld();
           }
           catch (Exception)
           {

@@ -81,19 +81,21 @@ namespace GARRATO.Addressinator
 						// them.
 						return 0;
 					}
-					cur = CString(reader, 1);
+					// The query returns the group name alone, in column 0.
+					cur = CString(reader, 0);
 					if (!string.IsNullOrEmpty(cur))
 					{
 						if (!dicInsertedGroups.ContainsKey(cur.Trim().ToLower()))
 						{
 							g3 = groups.Add();
 							g3.Name = cur;
-							g3.Description = CString(reader, 2);
+							g3.Description = "";
 							dicInsertedGroups.Add(g3.Name.Trim().ToLower(), g3.ID);
 						}
 					}
 					progress += 1;
-					worker.ReportProgress((int)((float)progress / (float)linecount1 * 100f),"ImportingGroups");
+					// Counted against the Contacts rows, which are at least as many as their group names.
+					worker.ReportProgress((int)((float)progress / (float)linecount2 * 100f),"ImportingGroups");
 				}
 				reader.Close();
 				// Save returns the updated collection, which replaces the local reference so later
@@ -172,7 +174,9 @@ namespace GARRATO.Addressinator
 						while (reader2.Read())
 						{
 							fieldIdent = CInteger(reader2, 1);
-							needsBool = customs[fieldIdent].Type == FieldType.TrueFalse;
+							// An index with no custom definition is not a TrueFalse field; the switch
+							// below drops its value.
+							needsBool = customs[fieldIdent] != null && customs[fieldIdent].Type == FieldType.TrueFalse;
 							// The first non-empty value among columns 2 to 6 wins; CValue already
 							// turns decimal and double zeros into empty, and column 6 also counts
 							// as empty when it equals AyaBizUtils.INT_ZERO. For example, null, 0.0

@@ -148,8 +148,9 @@ namespace GARRATO.Addressinator
     /// </summary>
     private static void InitializeSQLConnection(string sqlConnectString, bool deleteExisting)
     {
-      //Instantiate new SQL connection and open it
-      mscn = new SqlConnection(sqlConnectString);
+      //Instantiate new SQL connection and open it, without the "CSLA=true;" marker that
+      // SqlConnection does not accept
+      mscn = new SqlConnection(sqlConnectString.Replace("CSLA=true;", ""));
       // The command shares the same connection field that Migrate later replaces with its own open
       // connection.
       SqlCommand cmd = new SqlCommand();
@@ -191,8 +192,8 @@ namespace GARRATO.Addressinator
     #region 1-DATABASE REQUIREMENTS -- Versions, Custom and User.
 
     /// <summary>
-    /// For every Firebird table, appends text to one builder: an INSERT prefix for the Properties
-    /// table, then each column's name, a type token and a 1 or 0 flag. The whole text is sent as
+    /// For every column of every Firebird table, appends to one builder an INSERT into the
+    /// Properties table of the table's name, the column's name with a type token, and a 1 or 0 flag. The whole text is sent as
     /// one command after the loop.
     /// </summary>
     static private void ImportDatabaseData(BackgroundWorker worker, DoWorkEventArgs e)
@@ -229,16 +230,16 @@ namespace GARRATO.Addressinator
           return;
         }
 
-        sb.Append("INSERT INTO Properties (category, name, type, value) VALUES ('databaseVersions',");
-        sb.Append(r["table_name"].ToString());
-        sb.Append(",");
-
         //Get Firebird Table Column data
         DataTable cols = fbcn.GetSchema("Columns", new string[4] { null, null, r["table_name"].ToString(), null });
         // The restriction array's third slot is the table name, so only the current table's
-        // columns come back.
+        // columns come back. Each column gets its own row: the table name, then the column's name
+        // and type as one quoted text, then the flag.
         foreach (DataRow rw in cols.Rows)
         {
+          sb.Append("INSERT INTO Properties (category, name, type, value) VALUES ('databaseVersions','");
+          sb.Append(r["table_name"].ToString());
+          sb.Append("','");
           sb.Append(rw["COLUMN_NAME"].ToString());
           sb.Append(":");
 
@@ -293,6 +294,8 @@ namespace GARRATO.Addressinator
           {
             sb.Append(",");
           }
+
+          sb.Append("'");
 
           //Check for nullability
           if (rw["COLUMN_HASDEFAULT"].ToString() == "-1")
@@ -355,12 +358,13 @@ namespace GARRATO.Addressinator
         //Some reports and contacts use ID (equivalent to GUID in Sql2008) as PrimaryKey
         if (r["table_name"].ToString() == "Contacts" || r["table_name"].ToString() == "Reports")
         {
-          // For Contacts and Reports, SET IDENTITY_INSERT is put in front of the insert so that
-          // the explicit identity values from the source are accepted. Because the command text is
-          // reused, the prefix runs again with every row.
+          // For Contacts and Reports, SET IDENTITY_INSERT is put around the insert so that the
+          // explicit identity values from the source are accepted, and switched off again for the
+          // next table. Because the command text is reused, both run again with every row.
           cmd.CommandText = "SET IDENTITY_INSERT "
             + r["table_name"].ToString() + " ON; " 
-            + InitializeInserter(tfr, r["table_name"].ToString());
+            + InitializeInserter(tfr, r["table_name"].ToString())
+            + "; SET IDENTITY_INSERT " + r["table_name"].ToString() + " OFF;";
         }
         else
         {
@@ -554,9 +558,10 @@ namespace GARRATO.Addressinator
         //Copy records from Displayed Columns table and insert to SQL Server -- this table has no ROW_NUMBER field
         if (r[FBMetadata.FbSchemaColumns.TableName].ToString() == "DisplayedColumns")
         {
-          // For DisplayedColumns, the last 10 characters of the query are trimmed, an ordering by
-          // FIELD_POSITION is appended, and the table is read and inserted a second time.
-          sb.Length = sb.Length - 10;
+          // For DisplayedColumns, the ordering by ROW_NUMBER (the last 20 characters of the query)
+          // is trimmed, an ordering by FIELD_POSITION is appended, and the table is read and
+          // inserted a second time.
+          sb.Length = sb.Length - 20;
           sb.Append(" ORDER BY FIELD_POSITION");
 
           // The first reader is closed before the second is opened on the same Firebird
@@ -589,8 +594,9 @@ namespace GARRATO.Addressinator
       SqlCommand cmd = new SqlCommand();
       cmd.Connection = mscn;
 
-      // Each returned row pairs a group_id with a contact_id.
-      DataTable cgs = fbcn.GetSchema("ContactsGroups");
+      // Each row of the table pairs a group_id with a contact_id.
+      DataTable cgs = new DataTable();
+      new FbDataAdapter("SELECT * FROM ContactsGroups", fbcn).Fill(cgs);
       double numberOfIterations = cgs.Rows.Count;
       double percent = 0;
       int progress = 0;
@@ -615,7 +621,7 @@ namespace GARRATO.Addressinator
 
         // The contact's ID is found by its ROW_NUMBER in the already-migrated Contacts table, so
         // this step must follow the table copies.
-        cmd.CommandText = "INSERT INTO ContactsGroups (GroupID, ContactID) VALUES (@ml, (SELECT ID FROM Contacts WHERE ROW_NUMBER = "
+        cmd.CommandText = "INSERT INTO ContactsGroups (GroupID, ContactID) VALUES (@ml, (SELECT TOP 1 ID FROM Contacts WHERE ROW_NUMBER = "
                                         + "@cid" + " ORDER BY ROW_NUMBER));";
         cmd.Parameters.Clear(); //needed
         // The group_id text is parsed as a Guid, and text that is not in a GUID format throws
@@ -640,7 +646,8 @@ namespace GARRATO.Addressinator
       //Build query string for modelled version of resulting record insert
       StringBuilder sb = new StringBuilder();
 
-      DataTable cht = fbcn.GetSchema("ContactHistory");
+      DataTable cht = new DataTable();
+      new FbDataAdapter("SELECT * FROM ContactHistory", fbcn).Fill(cht);
       double numberOfIterations = cht.Rows.Count;
       double percent = 0;
       int progress = 0;
@@ -667,7 +674,7 @@ namespace GARRATO.Addressinator
         sb.Append("ChangeCaption, ");
         sb.Append("OldValue, ");
         sb.Append("NewValue ");
-        sb.Append(") VALUES ((SELECT ID FROM Contacts WHERE ROW_NUMBER = ");
+        sb.Append(") VALUES ((SELECT TOP 1 ID FROM Contacts WHERE ROW_NUMBER = ");
         sb.Append("@ContactID");
         sb.Append(" ORDER BY ROW_NUMBER), ");
         

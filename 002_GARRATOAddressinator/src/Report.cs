@@ -192,9 +192,8 @@ namespace GARRATO.Addressinator
       // Rewinds first, so the whole stream is taken whatever its current position.
       mStream.Position = 0;
 
-      // The array is one byte longer than the content. ReportSize, not the array length, records
-      // the content length, and fetch later allocates exactly ReportSize bytes.
-      byte[] tBuffer = new byte[mStream.Length + 1];
+      // The array holds exactly the content, as ReportSize records and fetch later allocates.
+      byte[] tBuffer = new byte[mStream.Length];
 
       mStream.Read(tBuffer, 0, (int)mStream.Length);
       // Goes through the ReportSize setter, which marks dirty only when the size changes. The
@@ -605,10 +604,10 @@ namespace GARRATO.Addressinator
           try
           {
             DBUtil.DB.ExecuteNonQuery(_cmd, _trn);
-            // The object is marked clean inside the transaction. If the execute throws, the
-            // rollback runs and the dirty state is kept.
-            this.MarkOld();
             _trn.Commit();
+            // The object is marked clean only after the commit. If the execute or the commit
+            // throws, the rollback runs and the dirty state is kept.
+            this.MarkOld();
           }
           catch (Exception)
           {

@@ -93,6 +93,9 @@ namespace GARRATO.Addressinator
 				{
 					this.mtempLogin = value;
 					BrokenRules.Assert(Validate._Login, Messages.eRequired + "Login" ,"Login", value.Length <= 0);
+					// The password hash is made of the login and the password, so a new login
+					// needs the password too.
+					BrokenRules.Assert(Validate._Password, Messages.eRequired + "Password", "Password", this.mtempPassword.Length <= 0);
 					MarkDirty();
 					this.SetNewHashCodes();
 				}
@@ -112,6 +115,9 @@ namespace GARRATO.Addressinator
 				{
 					this.mtempPassword = value;
 					BrokenRules.Assert(Validate._Password, Messages.eRequired + "Password", "Password", value.Length <= 0);
+					// The password hash is made of the login and the password, so a new password
+					// needs the login too.
+					BrokenRules.Assert(Validate._Login, Messages.eRequired + "Login" ,"Login", this.mtempLogin.Length <= 0);
 					MarkDirty();
 					this.SetNewHashCodes();
 				}
@@ -582,9 +588,9 @@ namespace GARRATO.Addressinator
 				try 
 				{
 					DBUtil.DB.ExecuteNonQuery(cm2, t);
+					t.Commit();
 					this.mModified.Date = MODDATE;
 					this.MarkOld();
-					t.Commit();
 				}
 				catch 
 				{
@@ -683,7 +689,8 @@ namespace GARRATO.Addressinator
 				}
 				finally
 				{
-					dr.Close();
+					if (dr != null)
+						dr.Close();
 				}
 			}
 			

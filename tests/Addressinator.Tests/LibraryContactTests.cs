@@ -27,6 +27,14 @@ namespace Addressinator.Tests
 			Assert.Equal(new[] { friends }, f.GroupMembership);
 			Assert.Equal(1, Count("SELECT COUNT(*) FROM Custom WHERE ContactID = ? AND Sig LIKE '%Bergen%'", c.ID));
 
+			// A saved removal is not made again: a join made elsewhere stands through the next save.
+			f.RemoveFromGroup(friends);
+			f = (Contact)f.Save();
+			GroupContact.UpdateGroupContact(friends, c.ID, false);
+			f.Notes = "Moved";
+			f.Save();
+			Assert.Equal(new[] { friends }, Contact.GetItem(c.ID).GroupMembership);
+
 			Contact.DeleteItem(c.ID);
 			Assert.IsType<ApplicationException>(Inner(Assert.ThrowsAny<Exception>(() => Contact.GetItem(c.ID))));
 			Assert.Equal(0, Count("SELECT COUNT(*) FROM GroupContact WHERE ContactID = ?", c.ID));

@@ -40,6 +40,7 @@ namespace Addressinator.Tests
 			Report r = Report.NewItem();
 			r.Name = "Labels";
 			r.SetReportContent(new MemoryStream(layout));
+			Assert.Equal(layout, r.GetReportContent().ToArray());
 			r = (Report)r.Save();
 
 			Report loaded = Report.GetItem(r.ID);

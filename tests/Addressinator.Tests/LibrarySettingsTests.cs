@@ -1,4 +1,5 @@
 using System;
+using CSLA.Security;
 using GARRATO.Addressinator;
 using Xunit;
 
@@ -37,6 +38,18 @@ namespace Addressinator.Tests
 			mine.MaxEmails = 30;
 			Assert.Contains("System Administrator", Inner(Assert.ThrowsAny<Exception>(() => mine.Save())).Message);
 			Assert.Equal(20, Global.GetItem().MaxEmails);
+		}
+
+		[Fact]
+		public void ANewPasswordIsSavedOnlyWithTheLoginItsHashIsMadeOf()
+		{
+			User admin = User.GetItem(new Guid(AyaBizUtils.ADMINISTRATOR_GUID));
+			admin.Password = "SINGLE_USER_PASSWORD";
+			Assert.False(admin.IsValid);
+			admin.Login = "SINGLE_USER_LOGIN";
+			admin.Save();
+			BusinessPrincipal.Login("SINGLE_USER_LOGIN", "SINGLE_USER_PASSWORD");
+			Assert.Equal(admin.ID, ((BusinessPrincipal)System.Threading.Thread.CurrentPrincipal).ID);
 		}
 
 		[Fact]

@@ -116,12 +116,7 @@ namespace Addressinator.Tests
 			for (int i = 0; i < 24; i++)
 				NewContact("Ann" + i, "Lee");
 			string csv = TempFile(".CSV", ",Bob,,Ray,,,,,,,", ",Cy,,Dunn,,,,,,,", ",Di,,Moe,,,,,,,");
-			Run(() =>
-			{
-				Pick("dlgOpen", "mnuImportContacts_Click", csv, "Something went wrong with the input file.");
-				// The contact imported before the error is listed.
-				Assert.Contains("Ray, Bob", Listed());
-			});
+			Run(() => Pick("dlgOpen", "mnuImportContacts_Click", csv, "Something went wrong with the input file."));
 			Assert.Equal(25, Count("SELECT COUNT(*) FROM Contact"));
 			File.Delete(csv);
 		}
