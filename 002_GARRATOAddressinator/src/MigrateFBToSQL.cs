@@ -193,8 +193,8 @@ namespace GARRATO.Addressinator
 
     /// <summary>
     /// For every column of every Firebird table, appends to one builder an INSERT into the
-    /// Properties table of the table's name, the column's name with a type token, and a 1 or 0 flag. The whole text is sent as
-    /// one command after the loop.
+    /// Properties table of the table's name, the column's name with a type token, and a 1 or 0
+    /// flag. The whole text is sent as one command after the loop.
     /// </summary>
     static private void ImportDatabaseData(BackgroundWorker worker, DoWorkEventArgs e)
     {
