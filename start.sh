@@ -4,8 +4,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 bash db/setup.sh
-dotnet build 001_Addressinator/Addressinator.csproj -nologo -v q
-cd 001_Addressinator/bin/Debug/net48
+dotnet build Addressinator/Addressinator.csproj -nologo -v q
+cd Addressinator/bin/Debug/net48
 if [ -z "${DISPLAY:-}" ]; then
   exec xvfb-run -a -s "-screen 0 1024x768x24" mono Addressinator.exe "$@"
 fi
