@@ -30,7 +30,7 @@ namespace Addressinator
             this.mnuFormatCompanyFirstMiddleLast = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEmailSettings = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuUsers = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuImportSomething = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuImport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuImportContacts = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contactToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -155,7 +155,7 @@ namespace Addressinator
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuReportDesigner,
             this.mnuOptions,
-            this.mnuImportSomething,
+            this.mnuImport,
             this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Size = new System.Drawing.Size(37, 23);
@@ -230,12 +230,12 @@ namespace Addressinator
             this.mnuUsers.Size = new System.Drawing.Size(162, 22);
             this.mnuUsers.Click += new System.EventHandler(this.mnuUsers_Click);
             // 
-            // mnuImportSomething
+            // mnuImport
             // 
-            this.mnuImportSomething.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuImport.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuImportContacts});
-            this.mnuImportSomething.Name = "mnuImportSomething";
-            this.mnuImportSomething.Size = new System.Drawing.Size(157, 22);
+            this.mnuImport.Name = "mnuImport";
+            this.mnuImport.Size = new System.Drawing.Size(157, 22);
             // 
             // mnuImportContacts
             // 
@@ -982,7 +982,7 @@ namespace Addressinator
         private System.Windows.Forms.ToolStripMenuItem mnuAbout;
         private System.Windows.Forms.OpenFileDialog dlgOpen;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem mnuImportSomething;
+        private System.Windows.Forms.ToolStripMenuItem mnuImport;
         private System.ComponentModel.BackgroundWorker bw;
         private System.Windows.Forms.Panel pnlProgress;
         private System.Windows.Forms.Label lblTask;

@@ -226,22 +226,22 @@ namespace Addressinator
             }
             try
             {
-                string def = "";
+                string sDetails = "";
                 // IndexOf returning -1 means the message is not a version mismatch, so the
                 // recoverable dialog is used.
                 if (ex.Message.IndexOf(Addressinator.Constants.Exception_Version) == -1)
                 { 
-                    def = ex.Message + "\r\n\r\n" + ex.StackTrace;
+                    sDetails = ex.Message + "\r\n\r\n" + ex.StackTrace;
                 }
                 else
                 {
-                    def = ex.Message;
-                    ExceptionDialog iceCreamForm = new ExceptionDialog(def, true);
-                    iceCreamForm.ShowDialog();
+                    sDetails = ex.Message;
+                    ExceptionDialog versionDialog = new ExceptionDialog(sDetails, true);
+                    versionDialog.ShowDialog();
                     Application.Exit();
                     return;
                 }
-                ExceptionDialog form = new ExceptionDialog(def, false);
+                ExceptionDialog form = new ExceptionDialog(sDetails, false);
                 DialogResult dlgRes = form.ShowDialog();
                 // Abort is the only result that ends the application; any other button returns to
                 // the message loop.
@@ -338,7 +338,7 @@ namespace Addressinator
             btnAddress.Enabled = bCanEdit && bHasContact;
             edMemo.Enabled = bCanEdit && bHasContact;
 
-            mnuImportSomething.Visible = bCanEdit;
+            mnuImport.Visible = bCanEdit;
             mnuNewContact.Visible = bCanEdit;
             mnuDeleteContact.Visible = bCanDelete && bHasContact;
             mnuAddAllCurrentContactsToGroup.Visible = bCanEdit && bHasContact;
@@ -1127,12 +1127,12 @@ namespace Addressinator
         /// With no selection, the first entry is chosen, or everything is blanked if the list is
         /// empty.
         /// </summary>
-        private void RepopulateCustomsFields(bool bNameAddressMemoGroup)
+        private void RepopulateCustomsFields(bool bRefetch)
         {
             Cursor.Current = Cursors.WaitCursor;
 
             // Refetching by ID is what makes Undo and Refresh show the stored values.
-            if (bNameAddressMemoGroup && currentContact != null)
+            if (bRefetch && currentContact != null)
             { 
                 currentContact = Contact.GetItem(currentContact.ID);
             }
@@ -1350,10 +1350,10 @@ namespace Addressinator
                         // the error highlight.
                         TextBox t1 = (TextBox)values[i];
                         t1.ForeColor = SystemColors.WindowText;
-                        Font tb = new Font(t1.Font, FontStyle.Bold);
-                        Font def = new Font(t1.Font, FontStyle.Regular);
+                        Font fontBold = new Font(t1.Font, FontStyle.Bold);
+                        Font fontRegular = new Font(t1.Font, FontStyle.Regular);
                         t1.BackColor = SystemColors.Window;
-                        t1.Font = def;
+                        t1.Font = fontRegular;
                         tt.SetToolTip(t1, "");
 
                         string sEmail = t1.Text;
@@ -1365,7 +1365,7 @@ namespace Addressinator
                         {
                             t1.ForeColor = Color.Red;
                             t1.BackColor = Color.Yellow;
-                            t1.Font = tb;
+                            t1.Font = fontBold;
                             tt.SetToolTip(t1, "Email address failed validation");
                         }
 
@@ -1388,7 +1388,7 @@ namespace Addressinator
                         ll2.Links.Add(link2);
                         break;
                     default:
-                        currentContact.SetCustomField(i, ((TextBox)values[i]).Text.ToString());
+                        currentContact.SetCustomField(i, ((TextBox)values[i]).Text);
                         break;
                 }
             }
@@ -1526,7 +1526,7 @@ namespace Addressinator
             {
                 // The object returned by Save replaces currentContact; a failure is reported and
                 // the save counts as failed.
-                currentContact = (Contact)(Contact)currentContact.Save();
+                currentContact = (Contact)currentContact.Save();
             }
             catch (Exception ex)
             {
@@ -1654,9 +1654,9 @@ namespace Addressinator
         /// empty. Called with false, on Enter, it removes the hint and switches to black,
         /// lower-case input.
         /// </summary>
-        private void HandleInOutSearch(bool fromEntering)
+        private void HandleInOutSearch(bool bLeaving)
         {
-            if (fromEntering)
+            if (bLeaving)
             { 
                 mnutbSearch.ForeColor = SystemColors.GrayText;
 
@@ -1736,14 +1736,14 @@ namespace Addressinator
             if (e.ColumnIndex == 0 && e.RowIndex != -1)
             {
                 Guid idRow = (Guid)dgvGroupMembership.Rows[e.RowIndex].Cells["ID"].Value;
-                bool flag = (bool)dgvGroupMembership.Rows[e.RowIndex].Cells["bMember"].Value;
+                bool bMember = (bool)dgvGroupMembership.Rows[e.RowIndex].Cells["bMember"].Value;
 
                 // CellClick fires before the checkbox cell commits its new value, so Value still
                 // holds the old state: a row shown as unchecked gives false, which is flipped to
                 // true and leads to AddToGroup.
-                flag = !flag;
+                bMember = !bMember;
                 
-                if (flag)
+                if (bMember)
                 {
                     currentContact.AddToGroup(idRow);
                 }
