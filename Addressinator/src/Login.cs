@@ -161,7 +161,7 @@ namespace Addressinator
 		#endregion
 
 		#region event handlers
-		private void edExtraMsg_TextChanged(object sender, System.EventArgs e) {
+		private void edUsername_TextChanged(object sender, System.EventArgs e) {
 			btnLogin.Enabled = (edUsername.Text.Length>0);
 		}
 		private void btnLogin_Click(object sender, System.EventArgs e) 

@@ -161,23 +161,23 @@ namespace Addressinator {
 		/// </summary>
 		public static bool CheckAppConfig() {
 			DiagnosticConnectionInfo = "Unknown";
-			string sName = "";
+			string sReason = "";
 
 			// An empty appSettings section is treated as a missing or damaged App.Config and falls
 			// to the last throw.
 			if (ConfigurationManager.AppSettings.Count>0) {
 				string sRead = ConfigurationManager.AppSettings["ConnectMode"];
 				if (sRead == null || sRead == "") {
-					sName = "  App.Config Missing ConnectMode value";
+					sReason = "  App.Config Missing ConnectMode value";
 				}
 				else if (sRead != "Local" && sRead!= "Remote") {
-					sName = "  Invalid value for ConnectMode";
+					sReason = "  Invalid value for ConnectMode";
 				}
 				else if (sRead=="Local" &&
 					   ((ConfigurationManager.AppSettings["dsnLoc"]==null)
 					   || (ConfigurationManager.AppSettings["XMLSqlInitLoc"]==null))) 
 				{
-					sName = "  App.Config missing Local datasource path";
+					sReason = "  App.Config missing Local datasource path";
 				}
 				else {
 					if (sRead=="Local") {
@@ -186,7 +186,7 @@ namespace Addressinator {
 						return true;
 					}
 					if (ConfigurationManager.AppSettings["RemoteContext"]==null) {
-						sName = "  App.Config missing Remote context URL";
+						sReason = "  App.Config missing Remote context URL";
 					}
 					else {
 						DiagnosticConnectionInfo = "App remoting to " + ConfigurationManager.AppSettings["RemoteContext"] + "'";
@@ -194,11 +194,11 @@ namespace Addressinator {
 						return true;
 					}
 				}
-				// Reached only after a check above set sName, whose reason is appended to the
+				// Reached only after a check above set sReason, which is appended to the
 				// message.
-				string allTelly = "Addressinator was unable to read and process it's configuration file\r\n Please report this problem to TorsaVan!\r\nProcessing stopped.\r\n"
-					+ sName;
-				throw ( new System.InvalidOperationException(allTelly));
+				string sMessage = "Addressinator was unable to read and process it's configuration file\r\n Please report this problem to TorsaVan!\r\nProcessing stopped.\r\n"
+					+ sReason;
+				throw ( new System.InvalidOperationException(sMessage));
 			}
 			throw (new System.InvalidOperationException("Addressinator was unable to read or process it's configuration\r\nPlease report this problem to TorsaVan!\r\nProcessing stopped\r\nApp.Config is missing or damaged"));
 		}
