@@ -38,14 +38,14 @@ namespace GARRATO.Addressinator
 			mCompanys = new DataTable();
 			mCompanys.Columns.Add("Company");
 			DataRow dr = null;
-			SafeDataReader dr2 = null;
+			SafeDataReader reader = null;
 			try
 			{
-				dr2 = DBUtil.GetReader("select distinct company from contact order by company");
+				reader = DBUtil.GetReader("select distinct company from contact order by company");
 				String Company = "";
-				while (dr2.Read())
+				while (reader.Read())
 				{
-					Company = dr2.GetString("company");
+					Company = reader.GetString("company");
 					Company = Company.Trim();
 					dr = mCompanys.NewRow();
 					dr["Company"] = Company;
@@ -58,9 +58,9 @@ namespace GARRATO.Addressinator
 			}
 			finally
 			{
-				if (dr2 != null)
+				if (reader != null)
 				{
-					dr2.Close();
+					reader.Close();
 				}
 			}
 		}

@@ -48,18 +48,18 @@ namespace GARRATO.Addressinator
       
 
       DataRow r = null;
-      SafeDataReader _Tmp = null;
+      SafeDataReader dr = null;
       try
       {
-        _Tmp = DBUtil.GetReader("spSelectCountriesRegions");
-        string itisanamforme = "";
-        while (_Tmp.Read())
+        dr = DBUtil.GetReader("spSelectCountriesRegions");
+        string countryName = "";
+        while (dr.Read())
         {
-          itisanamforme = _Tmp.GetString("CountryName");
+          countryName = dr.GetString("CountryName");
           // Trimming removes padding so that names display and sort by their visible text.
-          itisanamforme = itisanamforme.Trim();
+          countryName = countryName.Trim();
           r = mCountryRegions.NewRow();
-          r["Name"] = itisanamforme;
+          r["Name"] = countryName;
           mCountryRegions.Rows.Add(r);
         }
         //Add an empty entry so that the control can hold an empty value
@@ -70,9 +70,9 @@ namespace GARRATO.Addressinator
       }
       finally
       {
-        if (_Tmp != null)
+        if (dr != null)
         {
-          _Tmp.Close();
+          dr.Close();
         }
       }
     }

@@ -21,7 +21,7 @@ using System.Text;
 namespace GARRATO.Addressinator
 {
 	/// <summary>
-	/// Global system parameters. See pA65.
+	/// Global system parameters.
 	/// </summary>
 	[Serializable()]
 	public class Global : BusinessBase
@@ -88,7 +88,7 @@ namespace GARRATO.Addressinator
 
 		//begin accessor methods ////////////////////////////////////////////
 		 /// <summary>
-    /// Maximum number of emails to send per send cycle. See pA26.
+    /// Maximum number of emails to send per send cycle.
     /// </summary>
     public int MaxEmails
     {
@@ -108,7 +108,7 @@ namespace GARRATO.Addressinator
         mMaxEmails = value;
         //begin validation rules //////////////////////////////////////////
 		
-		//notice tight coupling of constraints to code // a65
+		//notice tight coupling of constraints to code
 		if (mMaxEmails < 1)
 		 mMaxEmails = 1;
 		// Keeps the value within 1 to 500. For example, 0 becomes 1, 750 becomes 500 and 120 stays
@@ -126,7 +126,7 @@ namespace GARRATO.Addressinator
 
      /// <summary>
     /// The string that is output to HTML emails between 
-    /// starting replacement fields (such as &lt$N2$gt and &lt$T3$gt). See pA65.
+    /// starting replacement fields (such as &lt$N2$gt and &lt$T3$gt).
     /// </summary>
     public string EmailDelimiter
     {
@@ -157,7 +157,7 @@ namespace GARRATO.Addressinator
     }
 
     /// <summary>
-    /// A constant string that is CCed to all emails. See pA65.
+    /// A constant string that is CCed to all emails.
     /// </summary>
     public string EmailCCTo
     {
@@ -229,7 +229,7 @@ namespace GARRATO.Addressinator
 
     #region Factory Methods
     /// <summary>
-    /// Get generic global settings for the system. See pA65.
+    /// Get generic global settings for the system.
     /// </summary>
     /// <returns></returns>
     public static Global GetItem()

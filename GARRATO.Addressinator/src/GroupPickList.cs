@@ -66,30 +66,30 @@ namespace GARRATO.Addressinator
 
       Criteria crit = (Criteria)Criteria;
 
-      SafeDataReader _Tmp = null;
+      SafeDataReader dr = null;
       try
       {
-        _Tmp = DBUtil.GetReader("spSelectGroups");
-        Guid ForGroupID = Guid.Empty;
+        dr = DBUtil.GetReader("spSelectGroups");
+        Guid groupID = Guid.Empty;
         bool amStatic = false;
-        string itisanamforme = "";
-        while (_Tmp.Read())
+        string groupName = "";
+        while (dr.Read())
         {
-          ForGroupID = _Tmp.GetGuid("ID");
-          amStatic = _Tmp.GetBoolean("Static");
+          groupID = dr.GetGuid("ID");
+          amStatic = dr.GetBoolean("Static");
           
           // When StaticOnly is false every group passes this test. Otherwise only groups whose
           // Static flag is true pass.
           if (crit.StaticOnly == false || amStatic)
           {
-            if (ForGroupID != crit.DontIncludeGroupID)
+            if (groupID != crit.DontIncludeGroupID)
             {
-              itisanamforme = _Tmp.GetString("Name");
+              groupName = dr.GetString("Name");
               // Names are trimmed so that padded values display and sort by their visible text.
-              itisanamforme = itisanamforme.Trim();
+              groupName = groupName.Trim();
               r = mGroups.NewRow();
-              r["Name"] = itisanamforme;
-              r["ID"] = ForGroupID;
+              r["Name"] = groupName;
+              r["ID"] = groupID;
               r["Static"] = amStatic;
               mGroups.Rows.Add(r);    
             }
@@ -110,9 +110,9 @@ namespace GARRATO.Addressinator
       }
       finally
       {
-        if (_Tmp != null)
+        if (dr != null)
         {
-          _Tmp.Close();
+          dr.Close();
         }
       }
     }

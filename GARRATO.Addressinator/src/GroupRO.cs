@@ -71,27 +71,27 @@ namespace GARRATO.Addressinator
     {
       Criteria criteria = (Criteria)Criteria;
 
-      SafeDataReader _Tmp = null;
+      SafeDataReader dr = null;
       try
       {
         //Get selected group - let exception escape.
-        _Tmp = DBUtil.GetReader("spSelectGroup", criteria.GroupID);
-        // No row means no such group, and ThrowObjectNotFound is called with the requested ID.
-        if (!_Tmp.Read())
+        dr = DBUtil.GetReader("spSelectGroup", criteria.GroupID);
+        // No row means no such group, and ThrowRecordNotFoundException is called with the requested ID.
+        if (!dr.Read())
         {
           DBUtil.ThrowRecordNotFoundException("Group with ID "
                     + criteria.GroupID.ToString());
         }
 
-        mStatic = _Tmp.GetBoolean("Static");
-        mSearchText = _Tmp.GetString("SearchText");
+        mStatic = dr.GetBoolean("Static");
+        mSearchText = dr.GetString("SearchText");
       }
       finally
       {
         // The reader is closed on every path, including when the not-found exception escapes.
-        if (_Tmp != null)
+        if (dr != null)
         {
-          _Tmp.Close();
+          dr.Close();
         }
       }
     }

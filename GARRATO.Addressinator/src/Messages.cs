@@ -64,7 +64,7 @@ namespace GARRATO.Addressinator
 		/// <summary>
 		/// Message for a report that cannot be fetched; its ID follows.
 		/// </summary>
-		public static string appAuthenticationMessage;
+		public static string eReportNotFound;
 		/// <summary>
 		/// Message for an attempt to delete the global settings.
 		/// </summary>
@@ -80,7 +80,7 @@ namespace GARRATO.Addressinator
 		/// <summary>
 		/// Report key of a new report: the contact data it lays out.
 		/// </summary>
-		public static string ZZ_CZRB_CNTACT;
+		public static string eReportKeyDefault;
 		/// <summary>
 		/// Name of the ID column and parameter.
 		/// </summary>
@@ -193,11 +193,11 @@ namespace GARRATO.Addressinator
 			eReportKeyBreak = "Required: Report key";
 			eReportKeyTooBig = "Only 255 characters allowed in the report key.";
 			err = "Error";
-			appAuthenticationMessage = "Report not found: ";
+			eReportNotFound = "Report not found: ";
 			eGlobalDelete = "The global settings cannot be deleted.";
 			eEmailDelimiterDefault = ",";
 			eEmailCCToDefault = "";
-			ZZ_CZRB_CNTACT = "ContactData";
+			eReportKeyDefault = "ContactData";
 			cID = "ID";
 			cName = "Name";
 			cCreated = "Created";

@@ -29,7 +29,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 namespace GARRATO.Addressinator
 {
 	/// <summary>
-	/// Report layout header details. See pA61.
+	/// Report layout header details.
 	/// </summary>
 	[Serializable()]
 	public class Report : BusinessBase
@@ -75,7 +75,7 @@ namespace GARRATO.Addressinator
       Name = "";
       // Name and ReportKey are assigned through their setters, so their rules run at once. The
       // empty Name breaks the name rule, so a new report stays invalid until a name is given.
-      ReportKey = Messages.ZZ_CZRB_CNTACT;
+      ReportKey = Messages.eReportKeyDefault;
       mReportSize = 0;
       mActive = true;
     }
@@ -134,7 +134,7 @@ namespace GARRATO.Addressinator
     }
 
     /// <summary>
-    /// Type of report header as per pA86 Lookups: Report Keys.
+    /// Type of report header.
     /// </summary>
     public string ReportKey
     {
@@ -205,7 +205,7 @@ namespace GARRATO.Addressinator
 
     /// <summary>
     /// A 'deleted' report still exists in the database for historical purposes, but cannot be selected for mailing.
-    /// Otherwise, 'Active' means the report may be selected for use in an email. See pA79.
+    /// Otherwise, 'Active' means the report may be selected for use in an email.
     /// </summary>
     public bool Active
     {
@@ -271,7 +271,7 @@ namespace GARRATO.Addressinator
 
     #region Factory Methods
     /// <summary>
-    /// Generate a new Report. See pA61.
+    /// Generate a new Report.
     /// </summary>
     /// <returns></returns>
     public static Report NewItem()
@@ -289,7 +289,7 @@ namespace GARRATO.Addressinator
     }
 
     /// <summary>
-    /// Retrieve an existing Report based on supplied report header GUID. See pA61.
+    /// Retrieve an existing Report based on supplied report header GUID.
     /// </summary>
     /// <param name="_ID">Unique identifier (GUID) in database identifying particular report</param>
     /// <returns></returns>
@@ -477,7 +477,7 @@ namespace GARRATO.Addressinator
         if (!_reader.Read())
         {
           // The column reads below assume a row was returned.
-          DBUtil.ThrowRecordNotFoundException(Messages.appAuthenticationMessage + _crit.ID.ToString());
+          DBUtil.ThrowRecordNotFoundException(Messages.eReportNotFound + _crit.ID.ToString());
         }
 
 		//begin property initialization ///////////////////////////////////

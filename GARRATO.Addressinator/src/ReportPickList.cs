@@ -37,28 +37,28 @@ namespace GARRATO.Addressinator
 			mReports.Columns.Add("Report");
 			mReports.Columns.Add("ID", typeof(System.Guid));
 			DataRow dr = null;
-			SafeDataReader dr2 = null;
+			SafeDataReader reader = null;
 			try
 			{
-				dr2 = DBUtil.GetReader("select ID, Huamanreadablename from conAStats");
-				Guid Guid = Guid.Empty;
+				reader = DBUtil.GetReader("select ID, Huamanreadablename from conAStats");
+				Guid ID = Guid.Empty;
 				String Report = "";
-				while (dr2.Read())
+				while (reader.Read())
 				{
-					Guid = dr2.GetGuid("ID");
-					Report = dr2.GetString("Huamanreadablename");
+					ID = reader.GetGuid("ID");
+					Report = reader.GetString("Huamanreadablename");
 					Report = Report.Trim();
 					dr = mReports.NewRow();
 					dr["Report"] = Report;
-					dr["ID"] = Guid; 
+					dr["ID"] = ID;
 					mReports.Rows.Add(dr);
 				}
 			}
 			finally
 			{
-				if (dr2 != null)
+				if (reader != null)
 				{
-					dr2.Close();
+					reader.Close();
 				}
 			}
 		}

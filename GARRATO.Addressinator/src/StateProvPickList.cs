@@ -38,14 +38,14 @@ namespace GARRATO.Addressinator
 			mStateProvs = new DataTable();
 			mStateProvs.Columns.Add("StateProv");
 			DataRow dr = null;
-			SafeDataReader dr2 = null;
+			SafeDataReader reader = null;
 			try
 			{
-				dr2 = DBUtil.GetReader("select distinct StateProv from contact order by StateProv");
+				reader = DBUtil.GetReader("select distinct StateProv from contact order by StateProv");
 				String StateProv = "";
-				while (dr2.Read())
+				while (reader.Read())
 				{
-					StateProv = dr2.GetString("StateProv");
+					StateProv = reader.GetString("StateProv");
 					StateProv = StateProv.Trim();
 					dr = mStateProvs.NewRow();
 					dr["StateProv"] = StateProv;
@@ -58,9 +58,9 @@ namespace GARRATO.Addressinator
 			}
 			finally
 			{
-				if (dr2 != null)
+				if (reader != null)
 				{
-					dr2.Close();
+					reader.Close();
 				}
 			}
 		}

@@ -87,7 +87,7 @@ namespace GARRATO.Addressinator
 				
 				if (!mFetching && bReadOnly)
 				{
-					this.InvalidOperationException();
+					this.ThrowEditForbidden();
 				}
 				if (this.mtempLogin != value)
 				{
@@ -109,7 +109,7 @@ namespace GARRATO.Addressinator
 				
 				if (!mFetching && bReadOnly)
 				{
-					this.InvalidOperationException();
+					this.ThrowEditForbidden();
 				}
 				if (this.mtempPassword != value)
 				{
@@ -147,7 +147,7 @@ namespace GARRATO.Addressinator
 				
 				if (SetPropertyNotAllowed)
 				{
-					this.InvalidOperationException();
+					this.ThrowEditForbidden();
 					return;
 				}
 				if (mUserType != value)
@@ -186,7 +186,7 @@ namespace GARRATO.Addressinator
 			{
 				if (this.SetPropertyNotAllowed)
 				{
-					this.InvalidOperationException();
+					this.ThrowEditForbidden();
 				}
 				else
 				{
@@ -245,7 +245,7 @@ namespace GARRATO.Addressinator
 			{
 				if (this.SetPropertyNotAllowed)
 				{
-					this.InvalidOperationException();
+					this.ThrowEditForbidden();
 				}
 				else
 				{
@@ -269,7 +269,7 @@ namespace GARRATO.Addressinator
 			{
 				if (this.SetPropertyNotAllowed)
 				{
-					this.InvalidOperationException();
+					this.ThrowEditForbidden();
 				}
 				else
 				{
@@ -321,7 +321,7 @@ namespace GARRATO.Addressinator
 		/// <summary>
 		/// This method is wrapped by many of the property Set{} procedures.
 		/// </summary>
-		private void InvalidOperationException()
+		private void ThrowEditForbidden()
 		{
 			throw new SecurityException(Messages.eEditForbidden);
 		}
