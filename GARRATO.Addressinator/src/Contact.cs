@@ -1207,8 +1207,8 @@ namespace GARRATO.Addressinator
                 // the same times as a loaded contact.
                 sr.Created = DBUtil.ToLocal(dr.GetSmartDate("Created"));
                 sr.Modified = DBUtil.ToLocal(dr.GetSmartDate("Modified"));
-                sr.Creator = (Guid)(dr.GetGuid("Creator"));
-                sr.Modifier = (Guid)(dr.GetGuid("Modifier"));
+                sr.Creator = dr.GetGuid("Creator");
+                sr.Modifier = dr.GetGuid("Modifier");
 
             } //using
 
@@ -1478,7 +1478,7 @@ namespace GARRATO.Addressinator
                 // matching row, and any result that SafeGuid turns into a non-empty Guid counts as
                 // a match.
                 DBCommandWrapper cmd = DBUtil.DB.GetSqlStringCommandWrapper("SELECT ID from dbo.Contact where Sig = @Sig");
-                cmd.AddInParameter("@Sig", System.Data.DbType.String, (object)_Sig);
+                cmd.AddInParameter("@Sig", System.Data.DbType.String, _Sig);
                 _Exists =  DBUtil.ConvertGuidFromDB(DBUtil.DB.ExecuteScalar(cmd)) != System.Guid.Empty;
 
             }
@@ -1518,8 +1518,8 @@ namespace GARRATO.Addressinator
                 mID = dr.GetGuid("ID");
                 mCreated = DBUtil.ToLocal(dr.GetSmartDate("Created"));
                 mModified = DBUtil.ToLocal(dr.GetSmartDate("Modified"));
-                mCreator = (Guid)dr.GetGuid("Creator");
-                mModifier = (Guid)dr.GetGuid("Modifier");
+                mCreator = dr.GetGuid("Creator");
+                mModifier = dr.GetGuid("Modifier");
                 // The stored signature is kept as it is. Sig recomputes only after a later edit
                 // marks the object dirty.
                 mSig = dr.GetString("Sig");
@@ -1602,10 +1602,10 @@ namespace GARRATO.Addressinator
                 if (!IsNew)
                 {  //2-5-10 so that a createItem-Delete does not attempt to delete an item in the database that does not exist
                     DBCommandWrapper cmdDelete = DBUtil.DB.GetSqlStringCommandWrapper("DeleteContact");
-                    cmdDelete.AddInParameter("@ID", System.Data.DbType.Guid, (object)mID);
+                    cmdDelete.AddInParameter("@ID", System.Data.DbType.Guid, mID);
 
                     DBCommandWrapper cmdClearGroupMembership = DBUtil.DB.GetSqlStringCommandWrapper("DeleteContact_ClearGroupMembership");
-                    cmdClearGroupMembership.AddInParameter("@ID", System.Data.DbType.Guid, (object)mID);
+                    cmdClearGroupMembership.AddInParameter("@ID", System.Data.DbType.Guid, mID);
 
                     using (IDbConnection cn = DBUtil.DB.GetConnection())
                     {
@@ -1663,47 +1663,47 @@ namespace GARRATO.Addressinator
                     {
                         cmd = DBUtil.DB.GetSqlStringCommandWrapper("UpdateContact");
                     }
-                    cmd.AddInParameter("@ID", System.Data.DbType.Guid, (object)mID);
+                    cmd.AddInParameter("@ID", System.Data.DbType.Guid, mID);
                     // The current user's ID is sent as Creator for adds and updates alike.
-                    cmd.AddInParameter("@Creator", System.Data.DbType.Guid, (object)CurrentUserID);
-                    cmd.AddInParameter("@Created", System.Data.DbType.DateTime, (object)DBUtil.ToUTC(mCreated).DBValue);
-                    cmd.AddInParameter("@Modified", System.Data.DbType.DateTime, (object)now.ToUniversalTime()); 
+                    cmd.AddInParameter("@Creator", System.Data.DbType.Guid, CurrentUserID);
+                    cmd.AddInParameter("@Created", System.Data.DbType.DateTime, DBUtil.ToUTC(mCreated).DBValue);
+                    cmd.AddInParameter("@Modified", System.Data.DbType.DateTime, now.ToUniversalTime()); 
                     // Reading Sig here recomputes the signature when fields have changed, so the
                     // stored signature matches the names and address being written.
-                    cmd.AddInParameter("@Sig", System.Data.DbType.String, (object)Sig);
-                    cmd.AddInParameter("@FirstName", System.Data.DbType.String, (object)mFirstName);
-                    cmd.AddInParameter("@LastName", System.Data.DbType.String, (object)mLastName);
-                    cmd.AddInParameter("@Middle", System.Data.DbType.String, (object)mMiddle);
-                    cmd.AddInParameter("@Title", System.Data.DbType.String, (object)mTitle);
-                    cmd.AddInParameter("@Suffix", System.Data.DbType.String, (object)mSuffix);
-                    cmd.AddInParameter("@Company", System.Data.DbType.String, (object)mCompany);
-                    cmd.AddInParameter("@Street", System.Data.DbType.String, (object)mStreet);
-                    cmd.AddInParameter("@Box", System.Data.DbType.String, (object)mBox);
-                    cmd.AddInParameter("@City", System.Data.DbType.String, (object)mCity);
-                    cmd.AddInParameter("@StateProv", System.Data.DbType.String, (object)mStateProv);
-                    cmd.AddInParameter("@PostalZip", System.Data.DbType.String, (object)mPostalZip);
-                    cmd.AddInParameter("@CountryRegion", System.Data.DbType.String, (object)mCountryRegion);
-                    cmd.AddInParameter("@Notes", System.Data.DbType.String, (object)mNotes);
-                    cmd.AddInParameter("@Custom0", System.Data.DbType.String, (object)mCustom0);
-                    cmd.AddInParameter("@Custom1", System.Data.DbType.String, (object)mCustom1);
-                    cmd.AddInParameter("@Custom2", System.Data.DbType.String, (object)mCustom2);
-                    cmd.AddInParameter("@Custom3", System.Data.DbType.String, (object)mCustom3);
-                    cmd.AddInParameter("@Custom4", System.Data.DbType.String, (object)mCustom4);
-                    cmd.AddInParameter("@Custom5", System.Data.DbType.String, (object)mCustom5);
-                    cmd.AddInParameter("@Custom6", System.Data.DbType.String, (object)mCustom6);
-                    cmd.AddInParameter("@Custom7", System.Data.DbType.String, (object)mCustom7);
-                    cmd.AddInParameter("@Custom8", System.Data.DbType.String, (object)mCustom8);
-                    cmd.AddInParameter("@Custom9", System.Data.DbType.String, (object)mCustom9);
-                    cmd.AddInParameter("@Custom10", System.Data.DbType.String, (object)mCustom10);
-                    cmd.AddInParameter("@Custom11", System.Data.DbType.String, (object)mCustom11);
-                    cmd.AddInParameter("@Custom12", System.Data.DbType.String, (object)mCustom12);
-                    cmd.AddInParameter("@Custom13", System.Data.DbType.String, (object)mCustom13);
-                    cmd.AddInParameter("@Custom14", System.Data.DbType.String, (object)mCustom14);
-                    cmd.AddInParameter("@Custom15", System.Data.DbType.String, (object)mCustom15);
-                    cmd.AddInParameter("@Custom16", System.Data.DbType.String, (object)mCustom16);
-                    cmd.AddInParameter("@Custom17", System.Data.DbType.String, (object)mCustom17);
-                    cmd.AddInParameter("@Custom18", System.Data.DbType.String, (object)mCustom18);
-                    cmd.AddInParameter("@Custom19", System.Data.DbType.String, (object)mCustom19);
+                    cmd.AddInParameter("@Sig", System.Data.DbType.String, Sig);
+                    cmd.AddInParameter("@FirstName", System.Data.DbType.String, mFirstName);
+                    cmd.AddInParameter("@LastName", System.Data.DbType.String, mLastName);
+                    cmd.AddInParameter("@Middle", System.Data.DbType.String, mMiddle);
+                    cmd.AddInParameter("@Title", System.Data.DbType.String, mTitle);
+                    cmd.AddInParameter("@Suffix", System.Data.DbType.String, mSuffix);
+                    cmd.AddInParameter("@Company", System.Data.DbType.String, mCompany);
+                    cmd.AddInParameter("@Street", System.Data.DbType.String, mStreet);
+                    cmd.AddInParameter("@Box", System.Data.DbType.String, mBox);
+                    cmd.AddInParameter("@City", System.Data.DbType.String, mCity);
+                    cmd.AddInParameter("@StateProv", System.Data.DbType.String, mStateProv);
+                    cmd.AddInParameter("@PostalZip", System.Data.DbType.String, mPostalZip);
+                    cmd.AddInParameter("@CountryRegion", System.Data.DbType.String, mCountryRegion);
+                    cmd.AddInParameter("@Notes", System.Data.DbType.String, mNotes);
+                    cmd.AddInParameter("@Custom0", System.Data.DbType.String, mCustom0);
+                    cmd.AddInParameter("@Custom1", System.Data.DbType.String, mCustom1);
+                    cmd.AddInParameter("@Custom2", System.Data.DbType.String, mCustom2);
+                    cmd.AddInParameter("@Custom3", System.Data.DbType.String, mCustom3);
+                    cmd.AddInParameter("@Custom4", System.Data.DbType.String, mCustom4);
+                    cmd.AddInParameter("@Custom5", System.Data.DbType.String, mCustom5);
+                    cmd.AddInParameter("@Custom6", System.Data.DbType.String, mCustom6);
+                    cmd.AddInParameter("@Custom7", System.Data.DbType.String, mCustom7);
+                    cmd.AddInParameter("@Custom8", System.Data.DbType.String, mCustom8);
+                    cmd.AddInParameter("@Custom9", System.Data.DbType.String, mCustom9);
+                    cmd.AddInParameter("@Custom10", System.Data.DbType.String, mCustom10);
+                    cmd.AddInParameter("@Custom11", System.Data.DbType.String, mCustom11);
+                    cmd.AddInParameter("@Custom12", System.Data.DbType.String, mCustom12);
+                    cmd.AddInParameter("@Custom13", System.Data.DbType.String, mCustom13);
+                    cmd.AddInParameter("@Custom14", System.Data.DbType.String, mCustom14);
+                    cmd.AddInParameter("@Custom15", System.Data.DbType.String, mCustom15);
+                    cmd.AddInParameter("@Custom16", System.Data.DbType.String, mCustom16);
+                    cmd.AddInParameter("@Custom17", System.Data.DbType.String, mCustom17);
+                    cmd.AddInParameter("@Custom18", System.Data.DbType.String, mCustom18);
+                    cmd.AddInParameter("@Custom19", System.Data.DbType.String, mCustom19);
 
 
                     using (IDbConnection cn = DBUtil.DB.GetConnection())
@@ -1812,10 +1812,10 @@ namespace GARRATO.Addressinator
             Criteria crit = (Criteria)Criteria;
 
             DBCommandWrapper cmdDelete = DBUtil.DB.GetSqlStringCommandWrapper("DeleteContact");
-            cmdDelete.AddInParameter("@ID", System.Data.DbType.Guid, (object)crit.ID);
+            cmdDelete.AddInParameter("@ID", System.Data.DbType.Guid, crit.ID);
 
             DBCommandWrapper cmdClearGroupMembership = DBUtil.DB.GetSqlStringCommandWrapper("DeleteContact_ClearGroupMembership");
-            cmdClearGroupMembership.AddInParameter("@ID", System.Data.DbType.Guid, (object)crit.ID);
+            cmdClearGroupMembership.AddInParameter("@ID", System.Data.DbType.Guid, crit.ID);
 
             using (IDbConnection cn = DBUtil.DB.GetConnection())
             {

@@ -187,7 +187,7 @@ namespace GARRATO.Addressinator
           // transaction and is rethrown to the caller.
           tx.Commit();
           // Cleared only once committed, so after a rollback a retry deletes them again.
-          ((System.Collections.CollectionBase)deletedList).Clear();
+          deletedList.Clear();
         }
         catch (Exception)
         {
