@@ -157,22 +157,21 @@ namespace GARRATO.Addressinator
 		/// Gets a rank based up a percieved signifcance.
 		/// </summary>
 		/// <param name="startpos"></param>
-		/// <param name="len"></param>
+		/// <param name="endpos"></param>
 		/// <returns></returns>
-		float getRank(int startpos, int len)
+		float getRank(int startpos, int endpos)
 		{
 
 			// prevent negative value
 			if (startpos < 0) startpos = 0;
 
 			// prevent overflow
-			if (len > rawtext.Length) len = rawtext.Length;
+			if (endpos > rawtext.Length) endpos = rawtext.Length;
 
 			int topx = 0;
-			// Despite its name, len is the end position, so the window runs from startpos up to
-			// len; text and terms are both lowercased with the current culture so matching ignores
-			// case.
-			string s = rawtext.Substring(startpos, len - startpos).ToLower(CultureInfo.CurrentCulture);
+			// The window runs from startpos up to endpos; text and terms are both lowercased with
+			// the current culture so matching ignores case.
+			string s = rawtext.Substring(startpos, endpos - startpos).ToLower(CultureInfo.CurrentCulture);
 			int foundTerms = 0;
 			string temp;
 			int ind;
@@ -239,15 +238,15 @@ namespace GARRATO.Addressinator
 			int maxpos = 0;
 			// The window steps forward by the length of the shortest term, and by at least 1 so
 			// the loop always advances.
-			int mind = int.MaxValue;
+			int minTermLength = int.MaxValue;
 			
 			// find start 
 			foreach (string st in searchTerms)
-				if (st.Length < mind) mind = st.Length;
-			if (mind < 1) mind = 1;
+				if (st.Length < minTermLength) minTermLength = st.Length;
+			if (minTermLength < 1) minTermLength = 1;
 
 			// build text from maximimum allowable charactors
-			for (int i = 0; i < rawtext.Length - maximumCharactersToExtract; i += mind)
+			for (int i = 0; i < rawtext.Length - maximumCharactersToExtract; i += minTermLength)
 			{
 				crank = getRank(i, i + maximumCharactersToExtract);
 

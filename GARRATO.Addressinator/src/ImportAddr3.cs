@@ -41,12 +41,12 @@ namespace GARRATO.Addressinator
 				cmd.CommandText = "SELECT Count(*) FROM [ContactFields$]";
 				OleDbDataReader reader = cmd.ExecuteReader();
 				reader.Read();
-				Int64 linecount1 = CInteger(reader, 0);
+				Int64 fieldRowCount = CInteger(reader, 0);
 				reader.Close();
 				cmd.CommandText = "SELECT Count(*) FROM [Contacts$]";
 				reader = cmd.ExecuteReader();
 				reader.Read();
-				Int64 linecount2 = CInteger(reader, 0);
+				Int64 contactRowCount = CInteger(reader, 0);
 				reader.Close();
 				// Maps trimmed, lower-cased group names to IDs, seeded with existing groups so
 				// sheet names match them regardless of case or surrounding spaces and no group is
@@ -69,7 +69,7 @@ namespace GARRATO.Addressinator
 				}
 				cmd.CommandText = "SELECT GroupName From [Contacts$] GROUP BY GroupName";
 				reader = cmd.ExecuteReader();
-				Group g3 = null;
+				Group newGroup = null;
 				worker.ReportProgress(0,"ImportingGroups");
 				Int64 progress = 0;
 				while (reader.Read())
@@ -87,15 +87,15 @@ namespace GARRATO.Addressinator
 					{
 						if (!dicInsertedGroups.ContainsKey(cur.Trim().ToLower()))
 						{
-							g3 = groups.Add();
-							g3.Name = cur;
-							g3.Description = "";
-							dicInsertedGroups.Add(g3.Name.Trim().ToLower(), g3.ID);
+							newGroup = groups.Add();
+							newGroup.Name = cur;
+							newGroup.Description = "";
+							dicInsertedGroups.Add(newGroup.Name.Trim().ToLower(), newGroup.ID);
 						}
 					}
 					progress += 1;
 					// Counted against the Contacts rows, which are at least as many as their group names.
-					worker.ReportProgress((int)((float)progress / (float)linecount2 * 100f),"ImportingGroups");
+					worker.ReportProgress((int)((float)progress / (float)contactRowCount * 100f),"ImportingGroups");
 				}
 				reader.Close();
 				// Save returns the updated collection, which replaces the local reference so later
@@ -151,7 +151,7 @@ namespace GARRATO.Addressinator
 					contact = Contact.NewContactForInsert();
 					// The sheet's own row ID, used to find this contact's values and later its
 					// group name.
-					int inserveid = CInteger(reader, 0);
+					int sheetRowID = CInteger(reader, 0);
 					contact.Title = CString(reader, 1);
 					contact.FirstName = CString(reader, 2);
 					contact.Middle = CString(reader, 3);
@@ -169,7 +169,7 @@ namespace GARRATO.Addressinator
 					{
 						// Each ContactValues row gives a custom field index in column 1 and
 						// candidate values in columns 2 to 6.
-						cmd2.CommandText = "SELECT * FROM [ContactValues$] where id=" + inserveid + "";
+						cmd2.CommandText = "SELECT * FROM [ContactValues$] where id=" + sheetRowID + "";
 						OleDbDataReader reader2 = cmd2.ExecuteReader();
 						while (reader2.Read())
 						{
@@ -297,12 +297,12 @@ namespace GARRATO.Addressinator
 						// linking.
 						contact = (Contact)contact.Save();
 						// Dictionary.Add throws if two saved rows share the same sheet ID.
-						contactsInserted.Add(inserveid, contact.ID);
+						contactsInserted.Add(sheetRowID, contact.ID);
 						imports += 1;
 						progress += 1;
 						// Only saved contacts advance this bar, e.g. 30 new rows out of 120 end at
 						// 25 percent.
-						worker.ReportProgress((int)((float)progress / (float)linecount2 * 100f), "ImportingContacts");
+						worker.ReportProgress((int)((float)progress / (float)contactRowCount * 100f), "ImportingContacts");
 						if (worker.CancellationPending)
 						{
 							e.Cancel = true;
@@ -324,10 +324,10 @@ namespace GARRATO.Addressinator
 					{
 						// CString trims and the name is lower-cased to match the dictionary's
 						// keys.
-						string contactname = CString(reader, 0).ToLowerInvariant();
-						if (!string.IsNullOrEmpty(contactname) && dicInsertedGroups.ContainsKey(contactname))
+						string groupName = CString(reader, 0).ToLowerInvariant();
+						if (!string.IsNullOrEmpty(groupName) && dicInsertedGroups.ContainsKey(groupName))
 						{
-							Guid groupid = dicInsertedGroups[contactname];
+							Guid groupid = dicInsertedGroups[groupName];
 							try
 							{
 								// A failure to link one contact is ignored so the remaining
@@ -350,15 +350,15 @@ namespace GARRATO.Addressinator
 
 				// Every saved contact is also put in a new group named with the current date and
 				// time, apart from any groups named in the sheet.
-				Group g2 = groups.Add();
-				g2.Name = "ImportedAddresses" + DateTime.Now.ToString();
-				Guid g4 = g2.ID;
+				Group importGroup = groups.Add();
+				importGroup.Name = "ImportedAddresses" + DateTime.Now.ToString();
+				Guid importGroupID = importGroup.ID;
 				groups.Save();
 				total2 = contactsInserted.Count;
 				progress2 = 0;
 				foreach (System.Collections.Generic.KeyValuePair<int, Guid> kvp in contactsInserted)
 				{
-					GroupContact.UpdateGroupContact(g4, kvp.Value, false);
+					GroupContact.UpdateGroupContact(importGroupID, kvp.Value, false);
 					progress2 += 1;
 					worker.ReportProgress((int)((float)progress2 / (float)total2 * 100f),"Associating");
 
@@ -449,9 +449,9 @@ namespace GARRATO.Addressinator
 
 			string result = reader.GetString(columnIndex);
 
-			if (result.Length > (int)length)
+			if (result.Length > length)
 			{
-				return result.Substring(0, (int)length);
+				return result.Substring(0, length);
 			}
 
 			return result;
@@ -467,10 +467,9 @@ namespace GARRATO.Addressinator
 				return new CSLA.SmartDate();
 
 			CSLA.SmartDate dt = new CSLA.SmartDate(reader.GetDateTime(columnIndex));
-			DateTime tempDT = dt.Date;
 
 			// Years before 1900 or after 3000 are replaced by a fixed fallback date.
-			if (tempDT.Year < 1900 || dt.Date.Year > 3000)
+			if (dt.Date.Year < 1900 || dt.Date.Year > 3000)
 			{
 				return new CSLA.SmartDate(new DateTime(1988, 8, 8, 8, 8, 8));
 			}

@@ -20,7 +20,7 @@ namespace GARRATO.Addressinator
         public static long Import(string path, BackgroundWorker worker, DoWorkEventArgs e)
         {
             long imports = 0;
-            long totalLines = 0;
+            long linesRead = 0;
 
             DataSet ds = new DataSet();
             ds.ReadXml(path, XmlReadMode.ReadSchema);
@@ -38,16 +38,16 @@ namespace GARRATO.Addressinator
             // The current local date and time is appended to the name, so each run gets its own
             // group.
             g.Name = "ImportedAddresses" + DateTime.Now.ToString();
-            Guid g1 = g.ID;
+            Guid importGroupID = g.ID;
             groups.Save();
-            Guid g2 = System.Guid.Empty;
+            Guid contactID = System.Guid.Empty;
             Contact c = null;
             foreach (DataRow row in ds.Tables[0].Rows)
             {
-                totalLines++;
+                linesRead++;
                 // The percentage is the share of rows visited so far, e.g. row 3 of 12 gives 3 /
                 // 12 * 100 = 25; rows skipped as duplicates still advance it.
-                worker.ReportProgress((int)((float)totalLines / (float)LineCount * 100f), "ProcessingLine_Message");
+                worker.ReportProgress((int)((float)linesRead / (float)LineCount * 100f), "ProcessingLine_Message");
                 // Cancellation is checked before the row is read, so a cancelled run keeps the
                 // group and every contact saved so far.
                 if (worker.CancellationPending)
@@ -92,9 +92,9 @@ namespace GARRATO.Addressinator
                     c.Custom18 = row[Properties.Resources.CUST18].ToString();
                     c.Custom19 = row[Properties.Resources.CUST19].ToString();
 
-                    g2 = c.ID;
+                    contactID = c.ID;
                     c.Save();
-                    GroupContact.UpdateGroupContact(g1, g2, false);
+                    GroupContact.UpdateGroupContact(importGroupID, contactID, false);
                     imports++;
                 }
             }

@@ -19,7 +19,7 @@ namespace GARRATO.Addressinator
 		public static long Import(string path, BackgroundWorker worker, DoWorkEventArgs e)
 		{
 			long imports = 0;
-			long totalLines = 0;
+			long linesRead = 0;
 
 			FileHelperEngine engine = new FileHelperEngine(typeof(FHContact));
 			// The whole file is parsed into memory before any contact is created, so a parse error
@@ -36,15 +36,15 @@ namespace GARRATO.Addressinator
 			Groups groups = Groups.GetItems();
 			Group g = groups.Add();
 			g.Name = "ImportedAddresses" + DateTime.Now.ToString();
-			Guid g1 = g.ID;
+			Guid importGroupID = g.ID;
 			groups.Save();
-			Guid g2 = System.Guid.Empty;
+			Guid contactID = System.Guid.Empty;
             Contact c = null;
 			foreach (FHContact contact in res)
 			{
-				totalLines++;
+				linesRead++;
 				// Progress is records visited over the total, e.g. record 50 of 200 gives 25.
-				worker.ReportProgress((int)((float)totalLines / (float)LineCount * 100f),"ProcessingLine_Message");
+				worker.ReportProgress((int)((float)linesRead / (float)LineCount * 100f),"ProcessingLine_Message");
 				// A cancel leaves the group and the contacts saved so far in place and returns
 				// their count.
 				if (worker.CancellationPending)
@@ -90,9 +90,9 @@ namespace GARRATO.Addressinator
                     c.Custom19 = contact.Custom19;
 
 					// The ID read before Save is the one recorded in the group link.
-					g2 = c.ID;
+					contactID = c.ID;
 					c.Save();
-					GroupContact.UpdateGroupContact(g1, g2, false);
+					GroupContact.UpdateGroupContact(importGroupID, contactID, false);
 					imports++;
 				}
 			}
