@@ -8,7 +8,7 @@ using GARRATO.Profile;
 namespace GARRATO.Addressinator
 {
 	/// <summary>
-	/// ReportContactData8 (read only).<br/>
+	/// ReportContactData (read only).<br/>
 	/// </summary>
 	[Serializable]
 #if WINFORMS
@@ -74,7 +74,7 @@ namespace GARRATO.Addressinator
 			{
 				if (criteria.CurrentContactID != Guid.Empty)
 				{
-					dr = DBUtil.GetReader("ReportContactData8.CurrentContactID.sql", criteria.CurrentContactID);
+					dr = DBUtil.GetReader("ReportContactData.CurrentContactID.sql", criteria.CurrentContactID);
 				}
 				else
 				{
@@ -96,7 +96,7 @@ namespace GARRATO.Addressinator
 					}
 					if (criteria.GroupID != Guid.Empty)
 					{
-						dr = DBUtil.GetReader("ReportContactData8.GroupID.sql" + sort, criteria.GroupID);
+						dr = DBUtil.GetReader("ReportContactData.GroupID.sql" + sort, criteria.GroupID);
 					}
 					else if (!string.IsNullOrEmpty(criteria.SearchText))
 					{
@@ -125,7 +125,7 @@ namespace GARRATO.Addressinator
 					}
 					else
 					{
-						dr = DBUtil.GetReader("ReportContactData8.sql" + sort);
+						dr = DBUtil.GetReader("ReportContactData.sql" + sort);
 					}
 				}
 

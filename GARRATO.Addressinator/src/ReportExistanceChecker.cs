@@ -8,7 +8,7 @@ using CSLA.Data;
 namespace GARRATO.Addressinator
 {
     /// <summary>
-    /// ReportExistanceChecker3 (read only).<br/>
+    /// ReportExistanceChecker (read only).<br/>
     /// </summary>
     [Serializable]
 #if WINFORMS

@@ -61,7 +61,7 @@ namespace GARRATO.Addressinator
             SafeDataReader reader = null;
             try
             {
-                reader = DBUtil.GetReader("TitlePickList2.sql");
+                reader = DBUtil.GetReader("TitlePickList.sql");
 
                 string str = "";
                 while (reader.Read())
